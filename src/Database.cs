@@ -9,8 +9,8 @@ namespace EasySURV
         /// The settings file and the language file sit in the same folder as the running
         /// executable.
         /// </summary>
-        public static string SettingsName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Settings.ini";
-        public static string LangName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Language.lng";
+        public static string SettingsName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Settings.ini");
+        public static string LangName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "Language.lng");
 
         public static SQLiteDataReader Reader; 
         public static SQLiteConnection DB;
@@ -48,7 +48,7 @@ namespace EasySURV
                     SQLiteCommand Command_settings = DB_Settings.CreateCommand();
                     Command_settings.CommandText = "SELECT * FROM 'SETTINGS' WHERE id='1'";//najde nastavení
                     SQLiteDataReader Reader = Command_settings.ExecuteReader();
-                    
+                    Reader.Read();
                     // NULL and an empty string both come back as "".
                     string db=GetString(Reader["DB_Name"],"");//je vyplněn name db souboru
                     if (System.IO.File.Exists(db))//pokud existuje, tak je jméno dobré
@@ -88,7 +88,7 @@ namespace EasySURV
                     Settings.TOPO.IncrementHodnota = GetInt(Reader["TOPO_IncrementHodnota"], 1);
                     Settings.TOPO.PrismConstant = GetInt(Reader["TOPO_PrismConstant"], 0);
                     Settings.TOPO.AIM = GetInt(Reader["TOPO_AIM"], 0);
-                    Settings.TMD.Height = GetDouble(Reader["TOPO_Height"], 0.5);
+                    Settings.TOPO.Height = GetDouble(Reader["TOPO_Height"], 0.5);
 
                     Settings.TS_mode = GetInt(Reader["TS_mode"], 0);
                     Settings.TMD_device = GetInt(Reader["TMD_device"], 0);
@@ -322,7 +322,7 @@ namespace EasySURV
             {
                 CreateReader(CommandText);
                 // Only the first column of the current row is returned; NULL or empty gives "".
-                humm = GetString(Reader[0],"");
+                if (Reader.Read()) humm = GetString(Reader[0],"");
                 Reader.Close(); 
                 DB.Close();
                 return humm;
@@ -350,7 +350,7 @@ namespace EasySURV
                 // Column 0 is the point id, so a non-empty value means the fixed point was found.
                 // Only then are the station type and coordinates overwritten, and a NULL
                 // coordinate becomes NaN.
-                humm = GetString(Reader[0],"");
+                if (Reader.Read()) humm = GetString(Reader[0],"");
                 if (humm != "")
                 {
                     Stanovisko.typ = 1;
@@ -382,7 +382,7 @@ namespace EasySURV
                 Command = DB.CreateCommand();
                 Command.CommandText = CommandText;
                 Reader = Command.ExecuteReader();
-                humm = GetString(Reader[0],"");
+                if (Reader.Read()) humm = GetString(Reader[0],"");
                 Reader.Close(); 
                 return humm;
             }

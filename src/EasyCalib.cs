@@ -18,8 +18,6 @@ namespace EasySURV
 
         public EasyCalib()
         {
-            InitializeComponent();
-
             try
             {
                 InitializeComponent();

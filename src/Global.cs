@@ -30,8 +30,9 @@ namespace EasySURV
                     int nr = int.Parse(number);
                     // A last number of 0 stays 0 whatever the increment.
                     if (nr < 1) nr = 0; else nr += incl;
-                    // Replace swaps every occurrence of that digit text, not only the last one.
-                    return s.Replace(number, nr.ToString().PadLeft(number.Length, '0'));
+                    // Only the last run of digits is replaced.
+                    Match last = m[m.Count - 1];
+                    return s.Substring(0, last.Index) + nr.ToString().PadLeft(number.Length, '0') + s.Substring(last.Index + last.Length);
 	
 	            }
                     // With no digits, or on any parse failure such as overflow, s comes back

@@ -13,7 +13,7 @@ namespace EasySURV
 
         public static void ReadMessagesFromDB()
         {
-                string filePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\LANG.lng";
+                string filePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "LANG.lng");
                 if (File.Exists(filePath) == false) 
                     return;                
 

@@ -290,7 +290,7 @@ namespace EasySURV
             {
                 // A constraint failure is reported as a duplicate station, the same message as the
                 // lookup above.
-                if (se.ErrorCode == SQLiteErrorCode.Constraint)
+                if (se.ResultCode == SQLiteErrorCode.Constraint)
                 {
                     Global.Chyba(Lang.Messages[3]);
                 }
@@ -403,11 +403,10 @@ namespace EasySURV
 
                             MerenaData.VOLT = double.Parse(paket[5]);                            
 
-                            // Grid columns are filled as field 2, field 4, field 3, so column 1
-                            // holds field 4 and column 2 holds field 3, not the parse order above.
+                            // Grid columns follow the frame: odometer, gauge, cant.
                             row_Gauge_Cant[0] = paket[2];
-                            row_Gauge_Cant[1] = paket[4];
-                            row_Gauge_Cant[2] = paket[3];
+                            row_Gauge_Cant[1] = paket[3];
+                            row_Gauge_Cant[2] = paket[4];
                             row_Gauge_Cant[3] = nap.ToString("0");
                             Grid_Gauge_Cant.Rows[0] = row_Gauge_Cant;
                             

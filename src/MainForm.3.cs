@@ -447,6 +447,10 @@ namespace EasySURV
             B[1].X = 227625.20; B[1].Y = 487152.50;
             a.X = 130.90; a.Y = 15.850;
             GeoCalc.Helmert2D(A, B, a);
+            this.PanelUP(false);
+            OccCalculate occ = new OccCalculate();
+            occ.ShowDialog(); occ.Dispose();
+            this.PanelUP(true);
         }
 
         private void num_BS_meas_ValueChanged(object sender, EventArgs e)

@@ -378,15 +378,14 @@ namespace EasySURV
                 }
             }
             /// <summary>
-            /// The reply's character at index 3 is stored as the EDM mode. That char's numeric code
-            /// is compared with 2 below. The constant is read from index 5 up to 2 characters
+            /// The digit at index 3 of the reply is stored as the EDM mode. The constant is read from index 5 up to 2 characters
             /// before the end of the reply.
             /// </summary>
             private void GetPrism()
             {
                 string sdata = _sokkia.GetPrism();
                 if (sdata != "") {
-                    Settings.AktualEDM = sdata[3];
+                    Settings.AktualEDM = sdata[3] - '0';
                     if (Settings.AktualEDM == 2) {
                         Settings.AktualPrismConstant = 0;
                     }

@@ -95,10 +95,34 @@ namespace EasySURV
             if (!_port.IsOpen)
             {
                 _port.Open();
+                StartReader(_port, _port_DataReceived);
             }
             // Drops anything left over from earlier use so framing starts on fresh data.
             _port.DiscardInBuffer();
             _port.DiscardOutBuffer();
+        }
+
+        /// <summary>
+        /// Mono raises no DataReceived: there a background thread calls the handler whenever
+        /// bytes wait, and ends when the port closes.
+        /// </summary>
+        public static void StartReader(SerialPort port, SerialDataReceivedEventHandler handler)
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            System.Threading.Thread reader = new System.Threading.Thread(delegate()
+            {
+                try
+                {
+                    while (port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0) handler(port, null);
+                        else System.Threading.Thread.Sleep(10);
+                    }
+                }
+                catch { }
+            });
+            reader.IsBackground = true;
+            reader.Start();
         }
 
         public void Close()

@@ -6,6 +6,7 @@ using Resco.Controls;
 using Resco.Controls.OutlookControls;
 using System.Drawing.Drawing2D;
 using Resco.Controls.NumericUpDown;
+using NumericUpDown = Resco.Controls.NumericUpDown.NumericUpDown;
 
 namespace EasySURV
 {

@@ -15,9 +15,9 @@ namespace EasySURV
         /// <summary>
         /// Data files are looked for in the folder the executable was loaded from.
         /// </summary>
-        public static string CodesFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\CODES.txt";
-        public static string HeightFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\HEIGHT.txt";
-        public static string GG03File = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\GG03.ini";
+        public static string CodesFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "CODES.txt");
+        public static string HeightFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "HEIGHT.txt");
+        public static string GG03File = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "GG03.ini");
 
         /// <summary>
         /// Window caption for message boxes: assembly name plus its full version.

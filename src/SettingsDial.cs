@@ -155,7 +155,8 @@ namespace EasySURV
 						// keep the literal intact.
 						if (Database.CheckInDB(string.Concat("SELECT id FROM 'FIX' WHERE id='", strArrays[0].Replace("'", "''"), "'")) == "")
 						{
-							if (strArrays.Length > 1)
+							// A line without both coordinates is skipped.
+							if (strArrays.Length > 2)
 							{
 								string str1 = "";
 								string str2 = "";
@@ -164,10 +165,6 @@ namespace EasySURV
 									continue;
 								}
 								string str3 = strArrays[1];
-								// A line holding an id and one number passes the length check
-								// above but has no index 2, so this throws, ends the loop and the
-								// transaction is disposed without commit, discarding every row
-								// inserted so far.
 								if (!Database.GetDouble(strArrays[2]))
 								{
 									continue;
@@ -193,11 +190,9 @@ namespace EasySURV
 								Database.Command.Parameters.AddWithValue("@z", str1 == "" ? (object)DBNull.Value : str1);
 								Database.Command.Parameters.AddWithValue("@code", str2);
 								Database.Command.ExecuteNonQuery();
+								// Only inserted rows are counted.
+								num++;
 							}
-							// The count also grows for a new id on a line with no coordinates,
-							// which inserts nothing, so the reported total can exceed the rows
-							// actually added.
-							num++;
 						}
 					}
 					streamReader.Close();

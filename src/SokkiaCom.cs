@@ -5,8 +5,6 @@ namespace EasySURV
     using System.Windows.Forms;
     using System.Threading;
 
-    public delegate void SerialDataReceived(char[] data, int lenght);
-
     public delegate void DataReceived(string data);
 
     /// <summary>
@@ -40,6 +38,7 @@ namespace EasySURV
             _port = new SerialPort("COM7", 115200);
             _port.Open();
             _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataRecieve);
+            SerPort.StartReader(_port, _port_DataRecieve);
         }
 
         public string Connect(string ProgramName)

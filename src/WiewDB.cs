@@ -1609,7 +1609,7 @@ namespace EasySURV
       {
         // A constraint failure is shown as the duplicate-ID message, the same one the pre-checks
         // give.
-        if (err.ErrorCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
+        if (err.ResultCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
         else Global.Chyba("SQLite error : " + err.Message);
       }
       catch (Exception error)
@@ -1662,7 +1662,7 @@ namespace EasySURV
       }
       catch (SQLiteException err)
       {
-        if (err.ErrorCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
+        if (err.ResultCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
         else Global.Chyba("SQLite error : " + err.Message);
       }
       catch (Exception error)
@@ -1684,7 +1684,7 @@ namespace EasySURV
       }
       catch (SQLiteException err)
       {
-        if (err.ErrorCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
+        if (err.ResultCode == SQLiteErrorCode.Constraint) Global.Chyba(Lang.Messages[3]);
         else Global.Chyba("SQLite error : " + err.Message);
       }
       catch (Exception error)

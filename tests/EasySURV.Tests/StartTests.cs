@@ -1,0 +1,36 @@
+using System.IO;
+using EasySURV;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void ConnectReturnsTheInstrumentsId()
+    {
+        using (new Devices())
+        {
+            SokkiaCom ts = new SokkiaCom();
+            Assert.Equal("A SX-105T", ts.Connect("EasySURV"));
+            Assert.StartsWith("Tp 1", ts.GetPort());
+            ts.Disconnect();
+        }
+    }
+
+    [Fact]
+    public void SettingsAreCreatedOnFirstStartAndComeBack()
+    {
+        using (Devices d = new Devices(withInstrument: false))
+        {
+            Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
+            Database.ReadSetings();
+            Assert.True(File.Exists(Database.SettingsName));
+            Database.SetIni("TOPO_Height", 1.25);
+            Database.SetIni("TMD_Height", 0.75);
+            Database.SetIni("TS_mode", 2);
+            Database.ReadSetings();
+            Assert.Equal(1.25, Settings.TOPO.Height);
+            Assert.Equal(0.75, Settings.TMD.Height);
+            Assert.Equal(2, Settings.TS_mode);
+        }
+    }
+}
