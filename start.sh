@@ -11,7 +11,7 @@ stubs=../../../../stubs
 [ -p keys.pipe ] || mkfifo keys.pipe
 # The trolley type is the one in the settings (TMD_device 1 is GG-03).
 trolley=GG-05
-[ "$(sqlite3 Settings.ini 'SELECT TMD_device FROM SETTINGS' 2>/dev/null)" = 1 ] && trolley=GG-03
+[ -f Settings.ini ] && [ "$(sqlite3 Settings.ini 'SELECT TMD_device FROM SETTINGS' 2>/dev/null)" = 1 ] && trolley=GG-03
 trap 'kill $(jobs -p) 2>/dev/null; rm -f COM7 COM1' EXIT
 socat PTY,link=COM7,raw,echo=0 EXEC:"mono $stubs/TotalStation/bin/Debug/net48/TotalStation.exe" &
 socat PTY,link=COM1,raw,echo=0 EXEC:"mono $stubs/Trolley/bin/Debug/net48/Trolley.exe $trolley keys.pipe" &

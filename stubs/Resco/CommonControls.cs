@@ -60,6 +60,7 @@ namespace Resco.Controls.CommonControls
 
         public TransparentLabel()
         {
+            AutoSize = true;
             BackColor = Color.Transparent;
         }
 
