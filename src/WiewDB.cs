@@ -1583,6 +1583,8 @@ namespace EasySURV
               Database.CreateCommand("UPDATE 'DATA' SET id='" + Sql(this.txID.Text) + "',time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") + "',h=" +
          this.NumHeight.NumericValue.ToString("0.000") + ",xp=" + this.NumX.NumericValue.ToString("0.000") + ",yp=" + this.NumY.NumericValue.ToString("0.000")
          + ",zp=" + this.NumZ.NumericValue.ToString("0.000") + ",code='" + Sql(this.txCode.Text) + "' WHERE ind='" + Sql(this.index) + "'");
+              Database.Command.ExecuteNonQuery();
+              Database.DB.Close();
 
               // Renames the station in every DATA row that carries the old occ, so its raw
               // measurements follow the new name; it must run after the uniqueness check above or

@@ -22,6 +22,8 @@ public sealed class Devices : IDisposable
     {
         Directory.CreateDirectory(Folder);
         Environment.CurrentDirectory = Folder;
+        EasySURV.Settings.DB_Name = "";
+        EasySURV.Lang.ReadMessagesFromDB();
         if (withInstrument) instrument = Join("COM7", "TotalStation", "");
         if (withTrolley)
         {
