@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using EasySURV;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,8 +25,8 @@ public sealed class Devices : IDisposable
     {
         Directory.CreateDirectory(Folder);
         Environment.CurrentDirectory = Folder;
-        EasySURV.Settings.DB_Name = "";
-        EasySURV.Lang.ReadMessagesFromDB();
+        Settings.DB_Name = "";
+        Lang.ReadMessagesFromDB();
         if (withInstrument) instrument = Join("COM7", "TotalStation", "");
         if (withTrolley)
         {
@@ -45,6 +48,32 @@ public sealed class Devices : IDisposable
         for (int i = 0; i < 100 && !File.Exists(Path.Combine(Folder, port)); i++) Thread.Sleep(50);
         Thread.Sleep(500);
         return p;
+    }
+
+    /// <summary>A fresh Settings.ini and a job file made by Database.CreateDB in the test's folder.</summary>
+    public void NewJob()
+    {
+        Database.SettingsName = Path.Combine(Folder, "Settings.ini");
+        Database.ReadSetings();
+        Settings.DB_Name = Path.Combine(Folder, "job.rdb");
+        Database.CreateDB();
+    }
+
+    public static List<string> Query(string sql)
+    {
+        List<string> rows = new List<string>();
+        using (SQLiteConnection db = new SQLiteConnection("Data Source=" + Settings.DB_Name))
+        {
+            db.Open();
+            SQLiteDataReader r = new SQLiteCommand(sql, db).ExecuteReader();
+            while (r.Read())
+            {
+                string[] row = new string[r.FieldCount];
+                for (int i = 0; i < r.FieldCount; i++) row[i] = Convert.ToString(r[i], System.Globalization.CultureInfo.InvariantCulture);
+                rows.Add(string.Join("|", row));
+            }
+        }
+        return rows;
     }
 
     /// <summary>Presses a key of the trolley's remote unit.</summary>

@@ -11,32 +11,6 @@ using Xunit;
 
 public class SettingsTests
 {
-    /// <summary>A fresh Settings.ini and a job file made by Database.CreateDB in the test's folder.</summary>
-    public static void NewJob(Devices d)
-    {
-        Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-        Database.ReadSetings();
-        Settings.DB_Name = Path.Combine(d.Folder, "job.rdb");
-        Database.CreateDB();
-    }
-
-    public static List<string> Query(string sql)
-    {
-        List<string> rows = new List<string>();
-        using (SQLiteConnection db = new SQLiteConnection("Data Source=" + Settings.DB_Name))
-        {
-            db.Open();
-            SQLiteDataReader r = new SQLiteCommand(sql, db).ExecuteReader();
-            while (r.Read())
-            {
-                string[] row = new string[r.FieldCount];
-                for (int i = 0; i < r.FieldCount; i++) row[i] = Convert.ToString(r[i], System.Globalization.CultureInfo.InvariantCulture);
-                rows.Add(string.Join("|", row));
-            }
-        }
-        return rows;
-    }
-
     static void TypeName(Form picker, string name)
     {
         picker.Controls.OfType<TextBox>().First().Text = name;
@@ -57,7 +31,7 @@ public class SettingsTests
             Settings.DB_Name = "";
             Database.ReadSetings();
             Assert.Equal(job, Settings.DB_Name);
-            Assert.Equal(new[] { "DATA", "FIX" }, Query("SELECT name FROM sqlite_master WHERE type='table' AND name<>'sqlite_sequence' ORDER BY name"));
+            Assert.Equal(new[] { "DATA", "FIX" }, Devices.Query("SELECT name FROM sqlite_master WHERE type='table' AND name<>'sqlite_sequence' ORDER BY name"));
 
             using (new Dialogs(DialogResult.Cancel))
                 Reach.Click(dial, "btOpenDB_Click");
@@ -71,7 +45,7 @@ public class SettingsTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            NewJob(d);
+            d.NewJob();
             SettingsDial dial = new SettingsDial();
             Reach.Get<ComboBox>(dial, "cb_TS_mode").SelectedIndex = 2;
             Reach.Click(dial, "cb_TS_mode_DropDownClosed");
@@ -90,7 +64,7 @@ public class SettingsTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            NewJob(d);
+            d.NewJob();
             Database.CommandExecute("INSERT INTO 'FIX'(id,x,y) VALUES('2',5,5)");
             File.WriteAllLines("points.txt", new[] { "1 100.5 200.25 3.5 MARK", "2 1 1", "3 100", "4 abc 1", "5 1 xyz", "6 110 210" });
             using (Dialogs d2 = new Dialogs(DialogResult.OK))
@@ -98,7 +72,7 @@ public class SettingsTests
                 Reach.Call(new SettingsDial(), "ImportFixPointFromTXT", "points.txt");
                 Assert.Contains(Lang.Messages[14] + "2|", d2.Texts.Single());
             }
-            Assert.Equal(new[] { "1|100.5|200.25|3.5|MARK", "2|5|5||", "6|110|210||" }, Query("SELECT id,x,y,z,code FROM FIX ORDER BY id"));
+            Assert.Equal(new[] { "1|100.5|200.25|3.5|MARK", "2|5|5||", "6|110|210||" }, Devices.Query("SELECT id,x,y,z,code FROM FIX ORDER BY id"));
         }
     }
 
@@ -107,7 +81,7 @@ public class SettingsTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            NewJob(d);
+            d.NewJob();
             Settings.TMD.Offset = -0.032;
             Settings.TMD.Height = 0.5;
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ,h) VALUES('S1','S1','ST',1.5)");

@@ -35,7 +35,7 @@ public class WiewDBTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            SettingsTests.NewJob(d);
+            d.NewJob();
             WiewDB v = Viewer(0);
             Reach.Click(v, "bt_Add_Click");
             Edit(v, "F1", 10.5m);
@@ -45,18 +45,18 @@ public class WiewDBTests
                 Edit(v, "", 1);
                 Assert.Contains(Lang.Messages[2], empty.Texts.Single());
             }
-            Assert.Equal(new[] { "F1|10.5" }, SettingsTests.Query("SELECT id,x FROM FIX"));
+            Assert.Equal(new[] { "F1|10.5" }, Devices.Query("SELECT id,x FROM FIX"));
             Assert.Equal("F1", Reach.Get<SmartGrid>(v, "gridFIX").Rows[0][0]);
 
             Pick(v, "gridFIX", "F1");
             Reach.Click(v, "btEdit_Click");
             Edit(v, "F2", 11);
-            Assert.Equal(new[] { "F2|11" }, SettingsTests.Query("SELECT id,x FROM FIX"));
+            Assert.Equal(new[] { "F2|11" }, Devices.Query("SELECT id,x FROM FIX"));
 
             Pick(v, "gridFIX", "F2");
             using (new Dialogs(DialogResult.Yes))
                 Reach.Click(v, "bt_Delete_Click");
-            Assert.Empty(SettingsTests.Query("SELECT id FROM FIX"));
+            Assert.Empty(Devices.Query("SELECT id FROM FIX"));
         }
     }
 
@@ -65,7 +65,7 @@ public class WiewDBTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            SettingsTests.NewJob(d);
+            d.NewJob();
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ) VALUES('S1','S1','ST')");
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ) VALUES('S1','B1','OR')");
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ) VALUES('S2','S2','ST')");
@@ -80,7 +80,7 @@ public class WiewDBTests
             Pick(v, "gridOCC", "S1");
             Reach.Click(v, "btEdit_Click");
             Edit(v, "S3", 100);
-            Assert.Equal(new[] { "S3|S3|ST|100", "S3|B1|OR|", "S2|S2|ST|" }, SettingsTests.Query("SELECT occ,id,typ,xp FROM DATA ORDER BY ind"));
+            Assert.Equal(new[] { "S3|S3|ST|100", "S3|B1|OR|", "S2|S2|ST|" }, Devices.Query("SELECT occ,id,typ,xp FROM DATA ORDER BY ind"));
         }
     }
 
@@ -89,7 +89,7 @@ public class WiewDBTests
     {
         using (Devices d = new Devices(withInstrument: false))
         {
-            SettingsTests.NewJob(d);
+            d.NewJob();
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ) VALUES('S1','S1','ST')");
             Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ,h) VALUES('S1','T1','TMD',0.5)");
             WiewDB v = Viewer(0);
@@ -102,12 +102,12 @@ public class WiewDBTests
             Reach.Get<ItemNumeric>(v, "num_h_raw").NumericValue = 0.75m;
             Reach.Get<ItemTextBox>(v, "tx_Track_raw").Text = "R";
             Reach.Click(v, "bt_OK_Raw_Click");
-            Assert.Equal(new[] { "T9|0.75|R" }, SettingsTests.Query("SELECT id,h,track FROM DATA WHERE typ='TMD'"));
+            Assert.Equal(new[] { "T9|0.75|R" }, Devices.Query("SELECT id,h,track FROM DATA WHERE typ='TMD'"));
 
             Pick(v, "gridRaw", "T9");
             using (new Dialogs(DialogResult.Yes))
                 Reach.Click(v, "bt_Delete_Click");
-            Assert.Empty(SettingsTests.Query("SELECT id FROM DATA WHERE typ='TMD'"));
+            Assert.Empty(Devices.Query("SELECT id FROM DATA WHERE typ='TMD'"));
         }
     }
 }
