@@ -185,8 +185,9 @@ namespace EasySURV
 
         private void CreateOCC()
         {
-            // Subscribed on each entry to the station panel and removed in btExitOCC_Click;
-            // entering twice without exiting would handle each frame twice.
+            // Subscribed on each entry to the station panel and removed in btExitOCC_Click; it is
+            // taken off first, as coming back from the measuring panel enters again without exiting.
+            Settings.port.DataRecive -= new SerialDataReceived(port_Received);
             Settings.port.DataRecive += new SerialDataReceived(port_Received);
 
             panel_OCC.Visible = true;
