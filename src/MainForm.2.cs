@@ -454,8 +454,9 @@ namespace EasySURV
                             return;
 
                         // Commands arriving while the measuring tab is not active are answered
-                        // with an error message instead of being executed.
-                        if (!tabMereni)
+                        // with an error message instead of being executed; OK only acknowledges
+                        // the last record, so it still lets the next one go out.
+                        if (!tabMereni && paket[2] != "OK")
                         {
                             OutData("ERR", Lang.Messages[34]);
                             return;
