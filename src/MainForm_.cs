@@ -568,7 +568,7 @@ namespace EasySURV
                             Odeslani++;
                             if (Odeslani == 3) {
                                 OutMSG("", "");
-                                OutData(vstup[2], vstup[3], "");
+                                OutData(vstup[2], vstup[3].Trim(), "");
                                 Odeslani = 0;
                             }
                         }
