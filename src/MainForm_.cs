@@ -727,7 +727,7 @@ namespace EasySURV
                 }
             }
             private void StopATR() {
-                    if (MerATR) {
+                    if (MerATR || MerAutoStep) {
                         _sokkia.MeasAngle();
                         SlusThread();
                         MerAutoStep = false;
