@@ -48,7 +48,12 @@ public sealed class Devices : IDisposable
     /// <summary>Presses a key of the trolley's remote unit.</summary>
     public void Key(string key)
     {
-        File.AppendAllText(Path.Combine(Folder, "keys.pipe"), key + "\n");
+        // Appending seeks, which a named pipe refuses under Mono; the pipe is opened for writing.
+        using (FileStream pipe = new FileStream(Path.Combine(Folder, "keys.pipe"), FileMode.Open, FileAccess.Write))
+        {
+            byte[] line = System.Text.Encoding.ASCII.GetBytes(key + "\n");
+            pipe.Write(line, 0, line.Length);
+        }
     }
 
     public void Dispose()
