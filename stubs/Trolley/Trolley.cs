@@ -21,8 +21,8 @@
 //
 // Keys file (a named pipe, reopened at EOF; a plain file is followed like tail -f): each line is a
 // remote-unit key (5 2 3 RL RR RU RD RS LON LOFF EDM_P EDM_S EDM_N AIM_N AIM_S AIM_T 0 OK) sent as
-// "L;key". Extras: a line starting "$;" is sent as that frame with a checksum (e.g. "$;H;1.05;"),
-// "!move", "!stop", "!auto" (8 s moving / 8 s standing, the default), "!back", "!fwd", "!turn".
+// "L;key". Besides the keys, a person moves the trolley: "!move", "!stop", "!auto" (8 s moving /
+// 8 s standing, the default) and "!turn" (turned round, for the cant calibration).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -50,7 +50,6 @@ namespace Trolley
         static double pos;              // metres along the track (real)
         static double lastT;
         static string motion = "auto";
-        static int dir = 1;
         static bool turned;
         const double Speed = 0.5;       // m/s while moving: 150 mm per 300 ms frame
 
@@ -107,7 +106,7 @@ namespace Trolley
         {
             double t = Clock.Elapsed.TotalSeconds;
             bool moving = motion == "move" || (motion == "auto" && t % 16 < 8);
-            if (moving) pos += dir * Speed * (t - lastT);
+            if (moving) pos += Speed * (t - lastT);
             lastT = t;
         }
 
@@ -401,13 +400,6 @@ namespace Trolley
         static void KeyLine(string line)
         {
             if (line == "") return;
-            if (line.StartsWith("$;"))
-            {
-                string fields = line.Substring(2);
-                if (fields.EndsWith(";")) fields = fields.Substring(0, fields.Length - 1);
-                Send(fields, true);
-                return;
-            }
             if (line.StartsWith("!"))
             {
                 lock (Sync)
@@ -416,8 +408,6 @@ namespace Trolley
                     switch (line)
                     {
                         case "!move": case "!stop": case "!auto": motion = line.Substring(1); break;
-                        case "!back": dir = -1; break;
-                        case "!fwd": dir = 1; break;
                         case "!turn": turned = !turned; break;
                         default: Log("-- unknown keys-file command " + line); return;
                     }
