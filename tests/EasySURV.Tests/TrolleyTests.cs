@@ -144,9 +144,10 @@ public class TrolleyTests
                 Assert.InRange(double.Parse(Cell(f, 3)), 50, 101);
                 Switch(f, false);
                 Thread.Sleep(400);
-                lock (d) odometer = d.TrolleyLog;
-                Assert.False(Until(() => { lock (d) return d.TrolleyLog != odometer; }, 800));
-                Assert.Contains(device == 0 ? "RX c" : "RX POV1", odometer);
+                string log;
+                lock (d) log = d.TrolleyLog;
+                Assert.False(Until(() => { lock (d) return d.TrolleyLog != log; }, 800));
+                Assert.Contains(device == 0 ? "RX c" : "RX POV1", log);
             }
             finally
             {
