@@ -185,8 +185,9 @@ namespace EasySURV
 
         private void CreateOCC()
         {
-            // Subscribed on each entry to the station panel and removed in btExitOCC_Click;
-            // entering twice without exiting would handle each frame twice.
+            // Subscribed on each entry to the station panel and removed in btExitOCC_Click; it is
+            // taken off first, as coming back from the measuring panel enters again without exiting.
+            Settings.port.DataRecive -= new SerialDataReceived(port_Received);
             Settings.port.DataRecive += new SerialDataReceived(port_Received);
 
             panel_OCC.Visible = true;
@@ -453,8 +454,9 @@ namespace EasySURV
                             return;
 
                         // Commands arriving while the measuring tab is not active are answered
-                        // with an error message instead of being executed.
-                        if (!tabMereni)
+                        // with an error message instead of being executed; OK only acknowledges
+                        // the last record, so it still lets the next one go out.
+                        if (!tabMereni && paket[2] != "OK")
                         {
                             OutData("ERR", Lang.Messages[34]);
                             return;
