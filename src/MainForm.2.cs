@@ -243,7 +243,8 @@ namespace EasySURV
         {
             try
             {
-                if (Settings.DB_Name == "")
+                // A job file deleted since it was chosen counts as missing too.
+                if (Settings.DB_Name == "" || !File.Exists(Settings.DB_Name))
                 {
                     Global.Chyba(Lang.Messages[1]);
                     return;
@@ -264,6 +265,8 @@ namespace EasySURV
                 
                 Stanovisko.cb = tx_OCC_ID.Text;
                 Stanovisko.h = (double)num_OccHeight.Value;
+                // A new station has no orientation yet.
+                Stanovisko.ori_posun = double.NaN;
                 string bod = Database.NajdiFix(tx_OCC_ID.Text);
                 // A known fixed point stores its coordinates with occ_typ 1; otherwise occ_typ 0
                 // and no coordinates.
@@ -275,6 +278,8 @@ namespace EasySURV
                 {
                     Database.CreateCommand("INSERT INTO 'DATA'(id,occ,time,date,h,typ,occ_typ)VALUES('" + occ_id + "','" + occ_id + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," + num_OccHeight.Value.ToString("0.000") + ",'ST',0)");
                     Stanovisko.typ = 0;
+                    // A free station has no coordinates; those of an earlier fixed one must not stay.
+                    Stanovisko.X = Stanovisko.Y = Stanovisko.Z = double.NaN;
                 }
                 
                 Database.Command.ExecuteNonQuery();

@@ -411,13 +411,26 @@ namespace EasySURV
         }
         private void num_BS_height_KeyDown(object sender, KeyEventArgs e)
         {
-            // The height is saved only when Enter is pressed.
-            if (e.KeyValue == 13) { tx_BS_code.Focus(); Settings.BS.Height = (double)num_BS_height.Value; Database.SetIni("BS_Height", Settings.BS.Height); }
+            // Enter takes the typed height (saved by ValueChanged) and moves on to the code.
+            if (e.KeyValue == 13) { tx_BS_code.Focus(); }
+        }
+
+        /// <summary>
+        /// The height is saved whenever it changes: typed, or picked from the height list.
+        /// </summary>
+        private void num_BS_height_ValueChanged(object sender, EventArgs e)
+        {
+            Settings.BS.Height = (double)num_BS_height.Value; Database.SetIni("BS_Height", Settings.BS.Height);
         }
 
         private void num_TOPO_height_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) {Settings.TOPO.Height = (double)num_TOPO_height.Value; Database.SetIni("TOPO_Height", Settings.TOPO.Height); tx_TOPO_Code.Focus(); }
+            if (e.KeyValue == 13) { tx_TOPO_Code.Focus(); }
+        }
+
+        private void num_TOPO_height_ValueChanged(object sender, EventArgs e)
+        {
+            Settings.TOPO.Height = (double)num_TOPO_height.Value; Database.SetIni("TOPO_Height", Settings.TOPO.Height);
         }
 
         private void tx_TOPO_Code_KeyPress(object sender, KeyPressEventArgs e)
@@ -519,6 +532,9 @@ namespace EasySURV
 
         private void bt_Dist_Click(object sender, EventArgs e)
         {
+            MerStop = false;
+            // The detail tab measures with its own prism constant, as its Meas does.
+            if (tabMeas.SelectedIndex == 2) SetPrismTOPO();
             // MeasDist marks a distance as pending until Rec, a tab change or a new measurement.
             if (!MeasSD(true, 0)) return;
             MeasDist = true;
@@ -538,6 +554,7 @@ namespace EasySURV
             Application.DoEvents();
             OutData("MSG", "START MEASURING");
             Settings.KamData = 0;
+            MerStop = false;
             systemThred = null;
             systemThred = new Thread(btMeasTS);
             systemThred.Start();
@@ -811,8 +828,8 @@ namespace EasySURV
         private void bt_TOPO_height_Click(object sender, EventArgs e)
         {
             BackObject = num_TOPO_height;
+            // The height picked from the list is saved by num_TOPO_height_ValueChanged.
             CreateViewListCode(Settings.HeightFile, Lang.Messages[7]);
-            Settings.TOPO.Height = (double)num_TOPO_height.Value; Database.SetIni("TOPO_Height", Settings.TOPO.Height); tx_TOPO_Code.Focus();
         }
 
         private void bt_TOPO_Code_Click(object sender, EventArgs e)

@@ -737,6 +737,7 @@ namespace EasySURV
             0,
             65536});
 			this.num_BS_height.KeyDown += new System.Windows.Forms.KeyEventHandler(this.num_BS_height_KeyDown);
+			this.num_BS_height.ValueChanged += new System.EventHandler(this.num_BS_height_ValueChanged);
 			// 
 			// lb_BS_Height
 			// 
@@ -1147,6 +1148,7 @@ namespace EasySURV
 			this.tx_TOPO_Code.Size = new System.Drawing.Size(122, 24);
 			this.tx_TOPO_Code.TabIndex = 192;
 			this.tx_TOPO_Code.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tx_TOPO_Code_KeyPress);
+			this.tx_TOPO_Code.DoubleClick += new System.EventHandler(this.Klavesnice_DoubleClick);
 			// 
 			// bt_TOPO_Code
 			// 
@@ -1184,6 +1186,7 @@ namespace EasySURV
 			this.tx_TOPO_ID.RealSelectionStart = 0;
 			this.tx_TOPO_ID.Size = new System.Drawing.Size(122, 24);
 			this.tx_TOPO_ID.TabIndex = 159;
+			this.tx_TOPO_ID.DoubleClick += new System.EventHandler(this.Klavesnice_DoubleClick);
 			// 
 			// num_TOPO_height
 			// 
@@ -1220,6 +1223,7 @@ namespace EasySURV
             0,
             65536});
 			this.num_TOPO_height.KeyDown += new System.Windows.Forms.KeyEventHandler(this.num_TOPO_height_KeyDown);
+			this.num_TOPO_height.ValueChanged += new System.EventHandler(this.num_TOPO_height_ValueChanged);
 			// 
 			// lb_TOPO_height
 			// 

@@ -159,6 +159,11 @@ namespace EasySURV
 		/// over the first.
 		/// </summary>
 		private bool MerStart;          // provadi se mereni
+		/// <summary>
+		/// Set by Stop and cleared when a measurement starts; a running backsight or detail
+		/// measurement ends at its next reading or turn once it is set.
+		/// </summary>
+		private bool MerStop;
 		double nap;
 		/// <summary>
 		/// Selects the target type: true measures to a reflector, false to a prism. Flip it only

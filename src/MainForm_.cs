@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Resco.Controls.CommonControls;
 using Resco.Controls.DetailView;
@@ -73,7 +74,6 @@ namespace EasySURV
                         // started in.
                         if (Settings.BS.MeasMode == 2) {
                             if (!Rotate2Face()) {
-                                Global.Chyba(Lang.Messages[11]);
                                 _sokkia.MeasAngle();
                                 return;
                             }
@@ -89,7 +89,6 @@ namespace EasySURV
                             }
                             if (!Rotate2Face()) {
                                 _sokkia.StopMeasStream();
-                                Global.Chyba(Lang.Messages[11]);
                                 _sokkia.MeasAngle();
                                 goto end;
                             }
@@ -108,7 +107,9 @@ namespace EasySURV
                 catch { }
             }
             /// <summary>
-            /// Averaging variant of backsight measurement. Mode 4 is the two-face mode here.
+            /// Averaging variant of backsight measurement: one row per point, the mean of the
+            /// readings. Mode 4 is the two-face mode here; the face-two mean is reduced to face one
+            /// (Hz - 200, VA 400 - VA) and the row holds the mean of both faces.
             /// </summary>
             private void MeasBS_Auto_AVG() {
                 try {
@@ -116,13 +117,8 @@ namespace EasySURV
                         Global.Chyba(Lang.Messages[9]);
                     }
                     else {
-                        double AVG1HZ = 0;
-                        double AVG1VA = 0;
-                        double AVG1SD = 0;
-
-                        double AVG2HZ = 0;
-                        double AVG2VA = 0;
-                        double AVG2SD = 0;
+                        List<PrumData> face1 = new List<PrumData>();
+                        List<PrumData> face2 = new List<PrumData>();
 
                         bool Unlock = false;
                         if (Settings.AktualPrismConstant != Settings.BS.PrismConstant) {
@@ -140,28 +136,18 @@ namespace EasySURV
                             if (!Unlock) _sokkia.StopMeasStream();
                             _sokkia.Set_Motor(1, 0);
                         }
+                        // PocetMereni must be at least 1. With zero the loop does not run and
+                        // there is nothing to average.
                         for (int i = 0; i < Settings.BS.PocetMereni; i++) {
                             if (!MeasSD(true, i + 1)) {
                                 goto end;
                             }
-                            else {
-                                AVG1HZ += MerenaData.HZ;
-                                AVG1VA += MerenaData.VA;
-                                AVG1SD += MerenaData.SD;
-                            }
+                            face1.Add(PrumData.Mereni());
                         }
-                        // PocetMereni must be at least 1. With zero the loop does not run, and 0/0
-                        // gives NaN for all three averages.
-                        AVG1HZ /= Settings.BS.PocetMereni;
-                        AVG1VA /= Settings.BS.PocetMereni;
-                        AVG1SD /= Settings.BS.PocetMereni;
-                        if (Settings.BS.MeasMode != 4) {
-                            WriteDabase(AVG1HZ, AVG1VA, AVG1SD, true, true);
-                        }
-                        else {
+                        PrumData prumer = Prumer(face1);
+                        if (Settings.BS.MeasMode == 4) {
                             if (!Rotate2Face()) {
                                 _sokkia.StopMeasStream();
-                                Global.Chyba(Lang.Messages[11]);
                                 _sokkia.MeasAngle();
                                 goto end;
                             }
@@ -169,39 +155,22 @@ namespace EasySURV
                                 if (!MeasSD(true, i + 1)) {
                                     goto end;
                                 }
-                                else {
-                                    AVG2HZ += MerenaData.HZ;
-                                    AVG2VA += MerenaData.VA;
-                                    AVG2SD += MerenaData.SD;
-                                }
+                                face2.Add(PrumData.Mereni());
                             }
-                            AVG2HZ /= Settings.BS.PocetMereni;
-                            AVG2VA /= Settings.BS.PocetMereni;
-                            AVG2SD /= Settings.BS.PocetMereni;
-                            // Face-two readings are reduced to face one by subtracting 200 gon and
-                            // wrapping into 0–400. For example, Hz 250.1234 becomes 50.1234. VA
-                            // 300.0000 becomes 100.0000.
-                            AVG2HZ = AVG2HZ - 200;
-                            if (AVG2HZ < 0) {
-                                AVG2HZ += 400;
-                            }
-                            AVG2VA = AVG2VA - 200;
-                            if (AVG2VA < 0) {
-                                AVG2VA += 400;
-                            }
-                            // Mean of both faces. Only the face-one averages are written below.
-                            double HZ = (AVG1HZ + AVG2HZ) / 2;
-                            double VA = (AVG1VA + AVG2VA) / 2;
-                            double SD = (AVG1SD + AVG2SD) / 2;
-
-                            WriteDabase(AVG1HZ, AVG1VA, AVG1SD, true, true);
-
-                            if (!Rotate2Face()) {
-                                _sokkia.StopMeasStream();
-                                Global.Chyba(Lang.Messages[11]);
-                                _sokkia.MeasAngle();
-                                goto end;
-                            }
+                            // Face-two readings are reduced to face one: Hz by 200 gon within
+                            // 0–400, VA to 400 - VA. For example, Hz 250.1234 becomes 50.1234 and
+                            // VA 304.5679 becomes 95.4321. Both faces are then averaged like
+                            // readings, across 0/400 too.
+                            PrumData prumer2 = Prumer(face2);
+                            prumer2.hz = prumer2.hz >= 200 ? prumer2.hz - 200 : prumer2.hz + 200;
+                            prumer2.va = 400 - prumer2.va;
+                            prumer = Prumer(new List<PrumData> { prumer, prumer2 });
+                        }
+                        WriteDabase(prumer.hz, prumer.va, prumer.sd, true, true);
+                        if (Settings.BS.MeasMode == 4 && !Rotate2Face()) {
+                            _sokkia.StopMeasStream();
+                            _sokkia.MeasAngle();
+                            goto end;
                         }
                         IncrementBS();
                         Wait.HrajUloz();
@@ -245,6 +214,23 @@ namespace EasySURV
             /// other EDM mode just stops the stream.
             /// </summary>
             private void MeasTOPO() {
+                SetPrismTOPO();
+                // Passing 0 as the reading number makes the prompt show the generic message rather
+                // than a count.
+                if (MeasSD(true, 0)) {
+                    WriteDabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
+                    IncrementTOPO();
+                    Wait.HrajUloz();
+                    tx_TOPO_ID.Focus();
+                }
+                _sokkia.MeasAngle();
+            }
+
+            /// <summary>
+            /// Sets the detail tab's prism constant on the instrument when it differs; the check
+            /// is made in EDM mode 0 only, any other EDM mode just stops the stream.
+            /// </summary>
+            private void SetPrismTOPO() {
                 if (Settings.AktualEDM == 0) {
                     if (Settings.AktualPrismConstant != Settings.TOPO.PrismConstant) {
                         StopLock(false);
@@ -255,15 +241,6 @@ namespace EasySURV
                 else {
                     _sokkia.StopMeasStream();
                 }
-                // Passing 0 as the reading number makes the prompt show the generic message rather
-                // than a count.
-                if (MeasSD(true, 0)) {
-                    WriteDabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
-                    IncrementTOPO();
-                    Wait.HrajUloz();
-                    tx_TOPO_ID.Focus();
-                }
-                _sokkia.MeasAngle();
             }
 
             /// <summary>
@@ -278,12 +255,18 @@ namespace EasySURV
                 _sokkia.RotateToAngle(h, v);
             }
 
+            /// <summary>
+            /// Turns to the other face. A failed turn is reported here, unless Stop ended it.
+            /// </summary>
             private bool Rotate2Face()
             {
+                if (MerStop) return false;
                 txMeasPromt.Text = Lang.Messages[24];
                 if (Settings.TS_mode == 1)
                     OutData("MSG", txMeasPromt.Text);
-                return _sokkia.Rotate2Face();
+                if (_sokkia.Rotate2Face()) return true;
+                if (!MerStop) Global.Chyba(Lang.Messages[11]);
+                return false;
             }
             /// <summary>
             /// true restores the status bar and angle streaming. false stops streaming and switches
@@ -315,6 +298,9 @@ namespace EasySURV
             /// DoEvents lets the cleared prompt paint before streaming restarts.
             /// </summary>
             private void Stop() {
+                // A measurement running beneath this call sees the flag and ends at its next
+                // reading or turn.
+                MerStop = true;
                 OutData("MSG", "STOP");
                 _sokkia.StopMeasStreamNow();
                 SlusThread();
@@ -340,6 +326,7 @@ namespace EasySURV
             /// streaming is restarted so the display keeps updating.
             /// </summary>
             private bool MeasSD(bool angle, Int32 no) {
+                if (MerStop) return false;
                 if (no == 0)
                     txMeasPromt.Text = Lang.Messages[22];
                 else
@@ -452,7 +439,8 @@ namespace EasySURV
 
             private void SokkiaDataExe(string sdata) {
                 try {
-                    String Data = sdata.ToString();
+                    // The line's CR LF is dropped, so it does not end up in the prompt.
+                    String Data = sdata.Trim();
                     string[] vstup = Data.Split(' ');
                     // Only "header payload" lines are processed. Other lines are ignored.
                     if (vstup.Length != 2) {
@@ -580,12 +568,16 @@ namespace EasySURV
                                     double dVA = MerenaData.VA - Settings.CheckVA;
                                     tx_ChecDir_dVA.Text = dVA.ToString("0.0000");
                                 }
-                                // The Hz difference is brought toward a signed value. For example,
-                                // with HZ 399.9 and Check 0.1, 399.8 becomes -0.2. NaN CheckHZ
+                                // The Hz difference is brought into -200..200 across 0/400. For
+                                // example, with HZ 399.9 and Check 0.1, 399.8 becomes -0.2, and
+                                // with HZ 0.1 and Check 399.9, -399.8 becomes 0.2. NaN CheckHZ
                                 // leaves the field blank.
                                 double dHZ = MerenaData.HZ - Settings.CheckHZ;
                                 if (dHZ > 200) {
                                     dHZ = MerenaData.HZ - 400 - Settings.CheckHZ;
+                                }
+                                else if (dHZ < -200) {
+                                    dHZ += 400;
                                 }
                                 if (double.IsNaN(dHZ)) {
                                     tx_ChecDir_dHZ.Text = "";
@@ -757,13 +749,9 @@ namespace EasySURV
         private bool VyhodnoceniMereni() {
             try {
                 int max = OPM.Count - 1;
-                double HZ = 0;
-                double VA = 0;
-                double SD = 0;
 
                 double dHZ;
                 double dVA;
-                double mAX = 0;
                 for (int i = 0; i <= max; i++) {
                     for (int j = i + 1; j <= max; j++) {
                         dHZ = OPM[i].hz - OPM[j].hz;
@@ -785,30 +773,11 @@ namespace EasySURV
                             return false;
                         }
                     }
-                    VA += OPM[i].va;
-                    SD += OPM[i].sd;
-                    if (mAX < OPM[i].hz) {
-                        mAX = OPM[i].hz;
-                    }
                 }
-                VA /= OPM.Count;
-                SD /= OPM.Count;
-                // Readings more than 300 below the largest Hz are lifted by 400 so the mean does
-                // not straddle zero. For example, 399.98 and 0.02 become 399.98 and 400.02, which
-                // average to 400.00 and then reduce to 0.00.
-                for (int i = 0; i <= max; i++) {
-                    if (Math.Abs(mAX - OPM[i].hz) > 300) {
-                        HZ += 400;
-                    }
-                    HZ += OPM[i].hz;
-                }
-                HZ /= OPM.Count;
-                if (HZ >= 400) {
-                    HZ -= 400;
-                }
-                MerenaData.HZ = HZ;
-                MerenaData.VA = VA;
-                MerenaData.SD = SD;
+                PrumData prumer = Prumer(OPM);
+                MerenaData.HZ = prumer.hz;
+                MerenaData.VA = prumer.va;
+                MerenaData.SD = prumer.sd;
                 OPM.Clear();
                 return true;
             }
@@ -816,6 +785,40 @@ namespace EasySURV
                 OPM.Clear();
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The mean of readings, Hz taken across 0/400.
+        /// </summary>
+        private static PrumData Prumer(List<PrumData> data) {
+            double HZ = 0;
+            double VA = 0;
+            double SD = 0;
+            double mAX = 0;
+            for (int i = 0; i < data.Count; i++) {
+                VA += data[i].va;
+                SD += data[i].sd;
+                if (mAX < data[i].hz) {
+                    mAX = data[i].hz;
+                }
+            }
+            // Readings more than 300 below the largest Hz are lifted by 400 so the mean does
+            // not straddle zero. For example, 399.98 and 0.02 become 399.98 and 400.02, which
+            // average to 400.00 and then reduce to 0.00.
+            for (int i = 0; i < data.Count; i++) {
+                if (Math.Abs(mAX - data[i].hz) > 300) {
+                    HZ += 400;
+                }
+                HZ += data[i].hz;
+            }
+            PrumData prumer = new PrumData();
+            prumer.hz = HZ / data.Count;
+            if (prumer.hz >= 400) {
+                prumer.hz -= 400;
+            }
+            prumer.va = VA / data.Count;
+            prumer.sd = SD / data.Count;
+            return prumer;
         }
         #endregion
 
@@ -945,6 +948,18 @@ namespace EasySURV
             public double hz;
             public double va;
             public double sd;
+
+            /// <summary>
+            /// The reading just taken, from MerenaData.
+            /// </summary>
+            public static PrumData Mereni()
+            {
+                PrumData data = new PrumData();
+                data.hz = MerenaData.HZ;
+                data.va = MerenaData.VA;
+                data.sd = MerenaData.SD;
+                return data;
+            }
         }
 
         private delegate void Delegat();

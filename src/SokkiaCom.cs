@@ -103,14 +103,15 @@ namespace EasySURV
                     }
                 case 3:
                     {
-                       // The chunk must echo the command that was sent; the text up to the first
-                       // CRLF is kept, and then a stop is sent so the instrument stops repeating
-                       // readings.
-                       if (ret.IndexOf(Answer) == -1) break;
-                       int pozice = ret.IndexOf("\r\n");
+                       // The chunk must echo the command that was sent; the line from the echo
+                       // up to its CRLF is kept (a stream line before it is skipped), and then a
+                       // stop is sent so the instrument stops repeating readings.
+                       int zacatek = ret.IndexOf(Answer);
+                       if (zacatek == -1) break;
+                       int pozice = ret.IndexOf("\r\n", zacatek);
                        if (pozice > 0)
                        {
-                           Result = ret.Substring(0, pozice);
+                           Result = ret.Substring(zacatek, pozice - zacatek);
                            KamData = 6;
                            _port.Write("*ST0\r");
                        }

@@ -1872,6 +1872,8 @@ namespace EasySURV
           Stanovisko.Z = double.NaN;
         else
           Stanovisko.Z = double.Parse(tRow[4].ToString());
+        // Column 6 holds occ_typ: 1 for a station on a fixed point, 0 (or empty) for a free one.
+        Stanovisko.typ = Database.GetString(tRow[6] ?? DBNull.Value, "0") == "1" ? 1 : 0;
         // Column 10 holds the ori_posun value shown under Direction.
         if (tRow[10].ToString() == "")
           Stanovisko.ori_posun = double.NaN;
