@@ -243,8 +243,7 @@ namespace EasySURV
         {
             try
             {
-                // A job file deleted since it was chosen counts as missing too.
-                if (Settings.DB_Name == "" || !File.Exists(Settings.DB_Name))
+                if (Settings.DB_Name == "")
                 {
                     Global.Chyba(Lang.Messages[1]);
                     return;

@@ -439,8 +439,7 @@ namespace EasySURV
 
             private void SokkiaDataExe(string sdata) {
                 try {
-                    // The line's CR LF is dropped, so it does not end up in the prompt.
-                    String Data = sdata.Trim();
+                    String Data = sdata.ToString();
                     string[] vstup = Data.Split(' ');
                     // Only "header payload" lines are processed. Other lines are ignored.
                     if (vstup.Length != 2) {

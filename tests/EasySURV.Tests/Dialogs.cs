@@ -3,25 +3,27 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 /// <summary>
-/// Answers the dialogs that the code under test opens: while it runs, the newest open form other
-/// than the ones open before is handed to the answer, and its text is recorded.
+/// Answers the dialogs that the code under test opens: while it runs, the newest visible
+/// modal form is handed to the answer, and its text is recorded.
 /// </summary>
 public sealed class Dialogs : IDisposable
 {
     public readonly List<string> Texts = new List<string>();
     private readonly Timer timer = new Timer();
-    private readonly int before = Application.OpenForms.Count;
 
     public Dialogs(Action<Form> answer)
     {
         timer.Interval = 200;
         timer.Tick += delegate
         {
-            if (Application.OpenForms.Count <= before) return;
-            Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-            if (!dialog.Visible) return;
-            Texts.Add(TextOf(dialog));
-            answer(dialog);
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                Form dialog = Application.OpenForms[i];
+                if (!dialog.Visible || !dialog.Modal || dialog is EasySURV.Sples) continue;
+                Texts.Add(TextOf(dialog));
+                answer(dialog);
+                return;
+            }
         };
         timer.Start();
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -10,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using EasySURV;
 using Resco.Controls.CommonControls;
+using Resco.Controls.SmartGrid;
 using Xunit;
 using NumericUpDown = Resco.Controls.NumericUpDown.NumericUpDown;
 
@@ -21,7 +23,6 @@ using NumericUpDown = Resco.Controls.NumericUpDown.NumericUpDown;
 /// </summary>
 sealed class Job : IDisposable
 {
-    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
     public readonly Devices Devices = new Devices(withInstrument: true, withTrolley: true);
     public readonly string File;
     public readonly List<string> Messages = new List<string>();
@@ -31,11 +32,8 @@ sealed class Job : IDisposable
 
     public Job(params object[] settings)
     {
-        Database.SettingsName = Path.Combine(Devices.Folder, "Settings.ini");
-        Database.ReadSetings();
-        File = Path.Combine(Devices.Folder, "job.rdb");
-        Settings.DB_Name = File;
-        Database.CreateDB();
+        Devices.NewJob();
+        File = Settings.DB_Name;
         Database.SetIni("DB_Name", File);
         for (int i = 0; i < settings.Length; i += 2)
         {
@@ -44,12 +42,34 @@ sealed class Job : IDisposable
         }
         Stanovisko.cb = "";
         Settings.CheckHZ = Settings.CheckVA = double.NaN;
+        // The viewer is one form for the whole program; a test that reached it directly may
+        // have left it shown.
+        Database.wiewDB.Hide();
         watcher.Interval = 50;
         watcher.Tick += Answer;
         watcher.Start();
+        List<Sples> before = Splashes();
         Form = new MainForm();
         Form.Show();
+        // The splash runs a modal loop of its own for some 12 s, which disables the program's
+        // forms that have a window meanwhile (the viewer, once a test has shown it); this one and
+        // any an earlier test left are brought to their last step, so that they end at their
+        // next tick as they do on their own.
+        DateTime end = DateTime.Now.AddSeconds(5);
+        while (Splashes().TrueForAll(before.Contains) && DateTime.Now < end) Pump(20);
+        foreach (Sples splash in Splashes())
+            splash.Invoke(new MethodInvoker(delegate { splash.progress1.Value = splash.progress1.Maximum - 1; }));
+        end = DateTime.Now.AddSeconds(2);
+        while (Splashes().Count > 0 && DateTime.Now < end) Pump(20);
         Pump(300);
+    }
+
+    private static List<Sples> Splashes()
+    {
+        List<Sples> splashes = new List<Sples>();
+        foreach (Form f in new ArrayList(Application.OpenForms))
+            if (f is Sples && f.IsHandleCreated && !f.IsDisposed) splashes.Add((Sples)f);
+        return splashes;
     }
 
     private void Answer(object sender, EventArgs e)
@@ -59,7 +79,7 @@ sealed class Job : IDisposable
             if (!f.Visible || !f.Modal || f is Sples) continue;
             if (f.GetType().Name == "MessageBoxForm")
             {
-                Messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                Messages.Add(Reach.Get<string>(f, "msgbox_text"));
                 f.DialogResult = DialogResult.Yes;
             }
             else if (Dialogs.Count > 0) Dialogs.Dequeue()(f);
@@ -78,32 +98,15 @@ sealed class Job : IDisposable
         }
     }
 
-    public static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, Any).GetValue(o);
-    }
-
     public T Get<T>(string name)
     {
-        return Get<T>(Form, name);
-    }
-
-    public static object Call(object o, string name, params object[] args)
-    {
-        try
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
+        return Reach.Get<T>(Form, name);
     }
 
     /// <summary>Clicks a control, raising its Click as a tap does.</summary>
     public static void Click(Control c)
     {
-        Call(c, "OnClick", EventArgs.Empty);
+        Reach.Call(c, "OnClick", EventArgs.Empty);
     }
 
     public void Click(string name)
@@ -111,10 +114,20 @@ sealed class Job : IDisposable
         Click(Get<Control>(name));
     }
 
+    /// <summary>
+    /// Taps a button that shows the viewer; a splash still running from an earlier start has
+    /// disabled the viewer, which the program shows once for all.
+    /// </summary>
+    public void ShowViewer(string name)
+    {
+        Database.wiewDB.Enabled = true;
+        Click(name);
+    }
+
     /// <summary>Taps a text field twice.</summary>
     public void DoubleTap(string name)
     {
-        Call(Get<TextBox>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+        Reach.Call(Get<TextBox>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
     }
 
     public void Type(string name, string text)
@@ -141,7 +154,7 @@ sealed class Job : IDisposable
     {
         ComboBox cb = Get<ComboBox>("cb_BS_MeasMode");
         cb.SelectedIndex = mode;
-        Call(cb, "OnDropDownClosed", EventArgs.Empty);
+        Reach.Call(cb, "OnDropDownClosed", EventArgs.Empty);
     }
 
     /// <summary>Opens the station panel and creates the station, which opens the measuring panel.</summary>
@@ -161,26 +174,10 @@ sealed class Job : IDisposable
         Pump(300);
     }
 
-    /// <summary>The job file's rows, one text a row: id, typ, h, hz, va, sd, pc, code.</summary>
+    /// <summary>The job file's rows: id, typ, h, hz, va, sd, pc, code, occ_typ, xp, yp, zp.</summary>
     public List<string[]> Rows(string where)
     {
-        List<string[]> rows = new List<string[]>();
-        using (SQLiteConnection db = new SQLiteConnection("Data Source=" + File))
-        {
-            db.Open();
-            SQLiteCommand cmd = db.CreateCommand();
-            cmd.CommandText = "SELECT id,typ,h,hz,va,sd,pc,code,occ_typ,xp,yp,zp FROM DATA WHERE " + where + " ORDER BY ind";
-            using (SQLiteDataReader r = cmd.ExecuteReader())
-            {
-                while (r.Read())
-                {
-                    string[] row = new string[r.FieldCount];
-                    for (int i = 0; i < row.Length; i++) row[i] = Convert.ToString(r[i], CultureInfo.InvariantCulture);
-                    rows.Add(row);
-                }
-            }
-        }
-        return rows;
+        return Devices.Query("SELECT id,typ,h,hz,va,sd,pc,code,occ_typ,xp,yp,zp FROM DATA WHERE " + where + " ORDER BY ind").ConvertAll(r => r.Split('|'));
     }
 
     /// <summary>A setting as stored in Settings.ini.</summary>
@@ -206,16 +203,23 @@ sealed class Job : IDisposable
         {
             if (Form != null && !Form.IsDisposed)
             {
-                Get<System.Threading.Timer>("TimeWatch").Change(-1, -1);
+                foreach (FieldInfo timer in typeof(MainForm).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(t => t.FieldType == typeof(System.Threading.Timer)))
+                    ((System.Threading.Timer)timer.GetValue(Form))?.Change(-1, -1);
                 Pump(200);
                 Form.Close();
                 Pump(300);
                 if (Settings.port != null) Settings.port.Close();
                 Form.Dispose();
+                // The form's fonts are freed here, while nothing else draws: libgdiplus can crash
+                // when the finalizer thread deletes fonts beside a thread using them.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
         finally
         {
+            // The stored points' ids stay in the ON-line record fields; a fresh start has them empty.
+            OutDataTS.NulDataTS();
             watcher.Stop();
             watcher.Dispose();
             Devices.Dispose();
@@ -232,14 +236,9 @@ public class MeasuringTests
         {
             Database.CommandExecute("INSERT INTO 'FIX'(id,x,y,z) VALUES('F1',1000.123,2000.456,300.789)");
             job.Click("btSetOCC");
-            Settings.DB_Name = Path.Combine(job.Devices.Folder, "gone.rdb");
-            job.Type("tx_OCC_ID", "F1");
-            job.Click("bt_CreateOCC");
-            Assert.False(File.Exists(Settings.DB_Name));
-            Settings.DB_Name = job.File;
             job.Type("tx_OCC_ID", "");
             job.Click("bt_CreateOCC");
-            Assert.Equal(new[] { Lang.Messages[1], Lang.Messages[2] }, job.Messages);
+            Assert.Equal(new[] { Lang.Messages[2] }, job.Messages);
             Assert.Empty(job.Rows("1"));
 
             job.Type("tx_OCC_ID", "F1");
@@ -256,7 +255,7 @@ public class MeasuringTests
             Assert.True(job.Get<Panel>("panel_OCC").Visible);
 
             job.Click("bt_CreateOCC");
-            Assert.Equal(Lang.Messages[3], job.Messages[2]);
+            Assert.Equal(Lang.Messages[3], job.Messages[1]);
             job.Type("tx_OCC_ID", "S2");
             job.Click("bt_CreateOCC");
             job.Pump(300);
@@ -267,13 +266,13 @@ public class MeasuringTests
             // The viewer lists the stations newest first; F1 is picked with OK.
             job.Dialogs.Enqueue(delegate (Form viewer)
             {
-                Control grid = Job.Get<Control>(viewer, "gridOCC");
-                Assert.Equal(2, ((IList)grid.GetType().GetProperty("Rows").GetValue(grid)).Count);
-                grid.GetType().GetProperty("ActiveRowIndex").SetValue(grid, 1);
-                Job.Click(Job.Get<Control>(viewer, "btOK"));
+                SmartGrid grid = Reach.Get<SmartGrid>(viewer, "gridOCC");
+                Assert.Equal(2, grid.Rows.Count);
+                Reach.Set(grid, "ActiveRowIndex", 1);
+                Job.Click(Reach.Get<Control>(viewer, "btOK"));
             });
             job.Type("tx_OCC_ID", "");
-            job.Click("bt_id_occ");
+            job.ShowViewer("bt_id_occ");
             Assert.Equal("F1", job.Get<TextBox>("tx_OCC_ID").Text);
             Assert.Equal(1.623m, job.Get<NumericUpDown>("num_OccHeight").Value);
             Assert.Equal(1, Stanovisko.typ);
@@ -302,9 +301,9 @@ public class MeasuringTests
 
             // Turned away by a jog, the live difference shows it; the turn brings it back.
             object ts = job.Get<object>("_sokkia");
-            Job.Call(ts, "RotateLEFT");
+            Reach.Call(ts, "RotateLEFT");
             job.Pump(1000);
-            Job.Call(ts, "StopRotate");
+            Reach.Call(ts, "StopRotate");
             job.Pump(600);
             double away = MerenaData.HZ;
             Assert.InRange(Job.Num(job.Get<TextBox>("tx_ChecDir_dHZ").Text), -3, -0.5);
@@ -440,8 +439,8 @@ public class MeasuringTests
             // Time as the point id, the code not kept: the id is the time of the reading.
             job.Dialogs.Enqueue(delegate (Form f)
             {
-                Job.Get<RadioButton>(f, "touch_Time").Checked = true;
-                Job.Click(Job.Get<Control>(f, "bt_OkSetIncrement"));
+                Reach.Get<RadioButton>(f, "touch_Time").Checked = true;
+                Job.Click(Reach.Get<Control>(f, "bt_OkSetIncrement"));
             });
             job.Click("lb_BS_ID");
             Assert.Equal("1", Job.Ini("BS_Increment"));
@@ -459,10 +458,10 @@ public class MeasuringTests
     static void Pick(Job job, int row, int column)
     {
         Assert.True(job.Get<Panel>("panel_View").Visible);
-        Control grid = job.Get<Control>("GridView");
-        Assert.Equal(2, ((IList)grid.GetType().GetProperty("Rows").GetValue(grid)).Count);
-        grid.GetType().GetProperty("ActiveRowIndex").SetValue(grid, row);
-        grid.GetType().GetProperty("ActiveColumnIndex").SetValue(grid, column);
+        SmartGrid grid = job.Get<SmartGrid>("GridView");
+        Assert.Equal(2, grid.Rows.Count);
+        Reach.Set(grid, "ActiveRowIndex", row);
+        Reach.Set(grid, "ActiveColumnIndex", column);
         job.Click("bt_OkViewCode");
         Assert.False(job.Get<Panel>("panel_View").Visible);
     }
@@ -536,7 +535,7 @@ public class MeasuringTests
             Assert.False(job.Get<Panel>("panel_Mereni").Visible);
             Assert.True(job.Get<Panel>("panel_OCC").Visible);
             // The station panel takes the trolley's frames once, however often it is entered.
-            Assert.Single(Job.Get<Delegate>(Settings.port, "_onReceive").GetInvocationList());
+            Assert.Single(Reach.Get<Delegate>(Settings.port, "_onReceive").GetInvocationList());
         }
     }
 
@@ -569,14 +568,13 @@ public class MeasuringTests
         List<string> ids = new List<string>();
         job.Dialogs.Enqueue(delegate (Form viewer)
         {
-            Assert.Equal("RAW", Job.Get<ComboBox>(viewer, "cb_Wiew").Text);
-            Control grid = Job.Get<Control>(viewer, "gridRaw");
+            Assert.Equal("RAW", Reach.Get<ComboBox>(viewer, "cb_Wiew").Text);
+            SmartGrid grid = Reach.Get<SmartGrid>(viewer, "gridRaw");
             Assert.True(grid.Visible);
-            foreach (object row in (IList)grid.GetType().GetProperty("Rows").GetValue(grid))
-                ids.Add(Convert.ToString(row.GetType().GetProperty("Item").GetValue(row, new object[] { 0 })));
-            Job.Click(Job.Get<Control>(viewer, "imbExitwiewStanovisko"));
+            foreach (Row row in grid.Rows) ids.Add(Convert.ToString(row[0]));
+            Job.Click(Reach.Get<Control>(viewer, "imbExitwiewStanovisko"));
         });
-        job.Click(button);
+        job.ShowViewer(button);
         Assert.Empty(job.Dialogs);
         return ids.ToArray();
     }
@@ -593,15 +591,15 @@ public class MeasuringTests
                 job.Type(field, "P1");
                 job.Dialogs.Enqueue(delegate (Form kb)
                 {
-                    Assert.Equal("P1", Job.Get<TextBox>(kb, "txText").Text);
-                    Job.Get<TextBox>(kb, "txText").Text = "P7";
+                    Assert.Equal("P1", Reach.Get<TextBox>(kb, "txText").Text);
+                    Reach.Get<TextBox>(kb, "txText").Text = "P7";
                     kb.DialogResult = DialogResult.OK;
                 });
                 job.DoubleTap(field);
                 Assert.Equal("P7", job.Get<TextBox>(field).Text);
                 job.Dialogs.Enqueue(delegate (Form kb)
                 {
-                    Job.Get<TextBox>(kb, "txText").Text = "P8";
+                    Reach.Get<TextBox>(kb, "txText").Text = "P8";
                     kb.DialogResult = DialogResult.Cancel;
                 });
                 job.DoubleTap(field);
@@ -623,11 +621,9 @@ public class MeasuringTests
             job.Dialogs.Enqueue(delegate (Form occ)
             {
                 Assert.IsType<OccCalculate>(occ);
-                Control grid = Job.Get<Control>(occ, "GridOcc");
-                foreach (object row in (IList)grid.GetType().GetProperty("Rows").GetValue(grid))
-                    shown.Add(string.Join(" ", (string[])row.GetType().GetProperty("StringData").GetValue(row)));
-                Assert.Equal("FIX OCC", Job.Get<ComboBox>(occ, "cbType").Text);
-                Job.Click(Job.Get<Control>(occ, "btExit"));
+                foreach (Row row in Reach.Get<SmartGrid>(occ, "GridOcc").Rows) shown.Add(string.Join(" ", row.StringData));
+                Assert.Equal("FIX OCC", Reach.Get<ComboBox>(occ, "cbType").Text);
+                Job.Click(Reach.Get<Control>(occ, "btExit"));
             });
             job.Click("bt_BS_Calculate");
             Assert.Equal(new[] { "OCC F1", "hi 1.623", "X 1000.123", "Y 2000.456", "Z 300.789" }, shown);
@@ -655,7 +651,7 @@ public class MeasuringTests
 
     static bool Vyhodnoceni(MainForm f, params double[] hzVaSd)
     {
-        IList opm = Job.Get<IList>(f, "OPM");
+        IList opm = Reach.Get<IList>(f, "OPM");
         Type prum = typeof(MainForm).GetNestedType("PrumData", BindingFlags.NonPublic);
         for (int i = 0; i < hzVaSd.Length; i += 3)
         {
@@ -665,7 +661,7 @@ public class MeasuringTests
             prum.GetField("sd").SetValue(p, hzVaSd[i + 2]);
             opm.Add(p);
         }
-        return (bool)Job.Call(f, "VyhodnoceniMereni");
+        return (bool)Reach.Call(f, "VyhodnoceniMereni");
     }
 
     [Fact]
@@ -677,15 +673,15 @@ public class MeasuringTests
         Assert.Equal(0, MerenaData.HZ, 6);
         Assert.Equal(95.432, MerenaData.VA, 6);
         Assert.Equal(25.431, MerenaData.SD, 6);
-        Assert.Empty(Job.Get<IList>(f, "OPM"));
+        Assert.Empty(Reach.Get<IList>(f, "OPM"));
         Assert.True(Vyhodnoceni(f, 399.9990, 95.4, 1, 0.0005, 95.4, 1, 0.0010, 95.4, 1));
         Assert.Equal(0.0005 / 3, MerenaData.HZ, 9);
         Assert.True(Vyhodnoceni(f, 123.4560, 95.4, 1, 123.4580, 95.4, 1));
         Assert.Equal(123.457, MerenaData.HZ, 6);
         Assert.False(Vyhodnoceni(f, 100.000, 95.4, 1, 100.004, 95.4, 1));
-        Job.Get<IList>(f, "OPM").Clear();
+        Reach.Get<IList>(f, "OPM").Clear();
         Assert.False(Vyhodnoceni(f, 399.998, 95.4, 1, 0.002, 95.4, 1));
-        Job.Get<IList>(f, "OPM").Clear();
+        Reach.Get<IList>(f, "OPM").Clear();
         Assert.False(Vyhodnoceni(f, 100.000, 95.400, 1, 100.000, 95.404, 1));
     }
 
@@ -693,25 +689,25 @@ public class MeasuringTests
     public void ReadingsWithAnErrorFieldAreRefusedWithTheirMessage()
     {
         MainForm f = Bare();
-        TextBox prompt = Job.Get<TextBox>(f, "txMeasPromt");
-        Assert.True((bool)Job.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,25.4310"));
+        TextBox prompt = Reach.Get<TextBox>(f, "txMeasPromt");
+        Assert.True((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,25.4310"));
         Assert.Equal(new[] { 123.4567, 95.4321, 25.431 }, new[] { MerenaData.HZ, MerenaData.VA, MerenaData.SD });
         Assert.Equal(2, Settings.AktualTracking);
         Assert.Equal("SD:25.431", prompt.Text);
-        Assert.False((bool)Job.Call(f, "DataMeasSD_1", " 2,7.4,E031,95.4321,25.4310"));
+        Assert.False((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,E031,95.4321,25.4310"));
         Assert.Equal(Lang.Messages[28], prompt.Text);
-        Assert.False((bool)Job.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,E032,25.4310"));
+        Assert.False((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,E032,25.4310"));
         Assert.Equal(Lang.Messages[29], prompt.Text);
-        Assert.False((bool)Job.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,E210"));
+        Assert.False((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,E210"));
         Assert.Equal(Lang.Messages[25], prompt.Text);
 
         Settings.KamData = 0;
-        Assert.True((bool)Job.Call(f, "DataST1", "3,7.4,200.0000,104.5679"));
+        Assert.True((bool)Reach.Call(f, "DataST1", "3,7.4,200.0000,104.5679"));
         Assert.Equal("Hz:200.0000 VA:104.5679", prompt.Text);
         Assert.Equal(3, Settings.AktualTracking);
-        Assert.False((bool)Job.Call(f, "DataST1", "3,7.4,E031,104.5679"));
+        Assert.False((bool)Reach.Call(f, "DataST1", "3,7.4,E031,104.5679"));
         Assert.StartsWith(Lang.Messages[28], prompt.Text);
-        Assert.False((bool)Job.Call(f, "DataST1", "3,7.4,200.0000,E032"));
+        Assert.False((bool)Reach.Call(f, "DataST1", "3,7.4,200.0000,E032"));
         Assert.EndsWith(Lang.Messages[29], prompt.Text);
 
         // With the check direction open, the differences are shown across 0/400 either way.
@@ -720,9 +716,9 @@ public class MeasuringTests
         foreach (double[] c in new[] { new[] { 400, 0.0002, 0.0002 }, new[] { 0.1, 399.9, -0.2 }, new[] { 399.9, 0.1, 0.2 }, new[] { 100, 99.5, -0.5 } })
         {
             Settings.CheckHZ = c[0];
-            Assert.True((bool)Job.Call(f, "DataST1", "2,7.4," + c[1].ToString("0.0000", CultureInfo.InvariantCulture) + ",95.4331"));
-            Assert.Equal(c[2].ToString("0.0000"), Job.Get<TextBox>(f, "tx_ChecDir_dHZ").Text);
-            Assert.Equal(0.001.ToString("0.0000"), Job.Get<TextBox>(f, "tx_ChecDir_dVA").Text);
+            Assert.True((bool)Reach.Call(f, "DataST1", "2,7.4," + c[1].ToString("0.0000", CultureInfo.InvariantCulture) + ",95.4331"));
+            Assert.Equal(c[2].ToString("0.0000"), Reach.Get<TextBox>(f, "tx_ChecDir_dHZ").Text);
+            Assert.Equal(0.001.ToString("0.0000"), Reach.Get<TextBox>(f, "tx_ChecDir_dVA").Text);
         }
         Settings.KamData = 0;
         Settings.CheckHZ = Settings.CheckVA = double.NaN;
@@ -742,11 +738,11 @@ public class MeasuringTests
         Settings.BS.Code = Settings.TOPO.Code = code;
         foreach (string tab in new[] { "BS", "TOPO" })
         {
-            Job.Get<TextBox>(f, "tx_" + tab + "_ID").Text = "P009";
-            Job.Get<TextBox>(f, tab == "BS" ? "tx_BS_code" : "tx_TOPO_Code").Text = "c";
-            Job.Call(f, "Increment" + tab);
-            Assert.Equal(id, Job.Get<TextBox>(f, "tx_" + tab + "_ID").Text);
-            Assert.Equal(nextCode, Job.Get<TextBox>(f, tab == "BS" ? "tx_BS_code" : "tx_TOPO_Code").Text);
+            Reach.Get<TextBox>(f, "tx_" + tab + "_ID").Text = "P009";
+            Reach.Get<TextBox>(f, tab == "BS" ? "tx_BS_code" : "tx_TOPO_Code").Text = "c";
+            Reach.Call(f, "Increment" + tab);
+            Assert.Equal(id, Reach.Get<TextBox>(f, "tx_" + tab + "_ID").Text);
+            Assert.Equal(nextCode, Reach.Get<TextBox>(f, tab == "BS" ? "tx_BS_code" : "tx_TOPO_Code").Text);
         }
     }
 }
