@@ -22,16 +22,6 @@ public class TrolleyTests
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libcoredll.so"), true);
     }
 
-    internal static object Call(object o, string method, params object[] args)
-    {
-        return o.GetType().GetMethod(method, Any).Invoke(o, args);
-    }
-
-    internal static T Get<T>(object o, string field)
-    {
-        return (T)o.GetType().GetField(field, Any).GetValue(o);
-    }
-
     internal static bool Until(Func<bool> done, int ms = 5000)
     {
         Stopwatch watch = Stopwatch.StartNew();
@@ -89,31 +79,31 @@ public class TrolleyTests
         foreach (FieldInfo timer in typeof(MainForm).GetFields(Any).Where(t => t.FieldType == typeof(System.Threading.Timer)))
             ((System.Threading.Timer)timer.GetValue(f))?.Change(-1, -1);
         Settings.port.Close();
-        Get<System.IO.Ports.SerialPort>(Get<SokkiaCom>(f, "_sokkia"), "_port").Close();
+        Reach.Get<System.IO.Ports.SerialPort>(Reach.Get<SokkiaCom>(f, "_sokkia"), "_port").Close();
         f.Dispose();
     }
 
     internal static string Cell(MainForm f, int column)
     {
-        return (string)Get<Resco.Controls.SmartGrid.SmartGrid>(f, "Grid_Gauge_Cant").Rows[0][column];
+        return (string)Reach.Get<Resco.Controls.SmartGrid.SmartGrid>(f, "Grid_Gauge_Cant").Rows[0][column];
     }
 
     /// <summary>The station panel, the measuring panel and back, measuring again, trolley tab.</summary>
     static void ToTrolleyTab(MainForm f)
     {
-        Call(f, "CreateOCC");
-        Call(f, "CreatePanelMereni");
-        Call(f, "ExitPanelMereni");
-        Call(f, "CreatePanelMereni");
-        Get<System.Windows.Forms.TabControl>(f, "tabMeas").SelectedIndex = 1;
-        Call(f, "tabMeas_SelectedIndexChanged", f, EventArgs.Empty);
+        Reach.Call(f, "CreateOCC");
+        Reach.Call(f, "CreatePanelMereni");
+        Reach.Call(f, "ExitPanelMereni");
+        Reach.Call(f, "CreatePanelMereni");
+        Reach.Get<System.Windows.Forms.TabControl>(f, "tabMeas").SelectedIndex = 1;
+        Reach.Call(f, "tabMeas_SelectedIndexChanged", f, EventArgs.Empty);
     }
 
     static void Switch(MainForm f, bool on)
     {
-        ImageButton button = Get<ImageButton>(f, "bt_TDM_ON");
+        ImageButton button = Reach.Get<ImageButton>(f, "bt_TDM_ON");
         button.Checked = on;
-        Call(f, "bt_TDM_ON_Click", button, EventArgs.Empty);
+        Reach.Call(f, "bt_TDM_ON_Click", button, EventArgs.Empty);
     }
 
     [Theory]
@@ -131,8 +121,8 @@ public class TrolleyTests
                 Assert.Equal(device == 1 ? 3100 : 3118, Settings.GG03.TR);
                 ToTrolleyTab(f);
                 // Coming back from the measuring panel leaves one handler on the trolley's port.
-                Assert.Single(Get<Delegate>(Settings.port, "_onReceive").GetInvocationList());
-                Label led = Get<Label>(f, "lb_LED");
+                Assert.Single(Reach.Get<Delegate>(Settings.port, "_onReceive").GetInvocationList());
+                Label led = Reach.Get<Label>(f, "lb_LED");
                 HashSet<Color> blink = new HashSet<Color>();
                 led.BackColorChanged += delegate { blink.Add(led.BackColor); };
                 string odometer = null;
@@ -176,15 +166,15 @@ public class TrolleyTests
                 ToTrolleyTab(f);
                 Switch(f, true);
                 Assert.True(Until(() => MerenaData.GAUGE != 0));
-                Get<Control>(f, "tx_TMD_ID").Text = "P1";
-                Get<Control>(f, "tx_TMD_track").Text = "2";
+                Reach.Get<Control>(f, "tx_TMD_ID").Text = "P1";
+                Reach.Get<Control>(f, "tx_TMD_track").Text = "2";
                 Settings.TMD.PocetMereni = 3;
                 Settings.TMD.ToleranceMereni = 0.0001;
-                Call(f, "bt_Meas_Click", f, EventArgs.Empty);
+                Reach.Call(f, "bt_Meas_Click", f, EventArgs.Empty);
                 Assert.True(Until(() => dialogs.Seen.Contains("WaringDLG")));
                 Assert.Equal("", Database.NajdiHodnotu("SELECT id FROM DATA WHERE typ='TMD'"));
                 Settings.TMD.ToleranceMereni = 0.003;
-                Call(f, "bt_Meas_Click", f, EventArgs.Empty);
+                Reach.Call(f, "bt_Meas_Click", f, EventArgs.Empty);
                 Assert.True(Until(() => Database.NajdiHodnotu("SELECT id FROM DATA WHERE typ='TMD'") == "P1"));
                 string[] row = Database.NajdiHodnotu("SELECT gauge||';'||cant||';'||odo||';'||track FROM DATA WHERE typ='TMD'").Split(';');
                 Assert.InRange(double.Parse(row[0]), 1.43, 1.44);
@@ -205,12 +195,12 @@ public class TrolleyTests
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
             Database.ReadSetings();
             SetTMD set = new SetTMD();
-            Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPrismConst").NumericValue = -7;
-            Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPocetMereni").NumericValue = 4;
-            Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumTolerance").NumericValue = 0.002m;
-            Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumStep").NumericValue = 2.5m;
-            Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumDelay").NumericValue = 4;
-            Call(set, "btOkEdit_Click", set, EventArgs.Empty);
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPrismConst").NumericValue = -7;
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPocetMereni").NumericValue = 4;
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumTolerance").NumericValue = 0.002m;
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumStep").NumericValue = 2.5m;
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumDelay").NumericValue = 4;
+            Reach.Call(set, "btOkEdit_Click", set, EventArgs.Empty);
             Settings.TMD.PrismConstant = Settings.TMD.PocetMereni = Settings.TMD.ProdlevaMereni = 0;
             Settings.TMD.ToleranceMereni = Settings.TMD.KrokMereni = 0;
             Database.ReadSetings();
@@ -232,41 +222,41 @@ public class TrolleyTests
             Settings.port.Open();
             EasyCalib c = new EasyCalib();
             Assert.NotEqual(IntPtr.Zero, c.Handle);
-            Func<string, decimal> value = name => Get<NumericUpDown>(c, name).Value;
-            Func<string, string> text = name => Get<Control>(c, name).Text;
+            Func<string, decimal> value = name => Reach.Get<NumericUpDown>(c, name).Value;
+            Func<string, string> text = name => Reach.Get<Control>(c, name).Text;
             try
             {
                 d.Key("!stop");
-                Call(c, "btGetData_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btGetData_Click", c, EventArgs.Empty);
                 Assert.True(Until(() => dialogs.Seen.Contains(Lang.Messages[118])));
                 Assert.Equal(0.981747m, value("numCalibConstOdo"));
                 // Cant: the sensor read with the trolley one way round and then turned.
-                Call(c, "btCant_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btCant_Click", c, EventArgs.Empty);
                 Assert.True(Until(() => text("txCalibCantSensor") != ""));
-                Call(c, "MerLeftSklon_Click", c, EventArgs.Empty);
+                Reach.Call(c, "MerLeftSklon_Click", c, EventArgs.Empty);
                 d.Key("!turn");
                 Assert.True(Until(() => text("txCalibCantSensor") != text("PrSklonL")));
-                Call(c, "MerRightSklon_Click", c, EventArgs.Empty);
+                Reach.Call(c, "MerRightSklon_Click", c, EventArgs.Empty);
                 Assert.Equal((decimal.Parse(text("PrSklonL")) + decimal.Parse(text("PrSklonP"))) / 2, value("numCalibConstCant"));
                 // Gauge: the sensor's count is recorded.
-                Call(c, "btExitCant_Click", c, EventArgs.Empty);
-                Call(c, "btGauge_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btExitCant_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btGauge_Click", c, EventArgs.Empty);
                 Assert.True(Until(() => text("txCaliblGaugeSensor") != ""));
-                Call(c, "btRecordTR_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btRecordTR_Click", c, EventArgs.Empty);
                 Assert.Equal(decimal.Parse(text("txCaliblGaugeSensor")), value("numCalibConstGauge"));
                 // Odometer: reset, move, and a known distance over the reported one.
-                Call(c, "btExitCant_Click", c, EventArgs.Empty);
-                Call(c, "btODO_Click", c, EventArgs.Empty);
-                Call(c, "btResetIRC_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btExitCant_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btODO_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btResetIRC_Click", c, EventArgs.Empty);
                 d.Key("!move");
                 Assert.True(Until(() => text("lbActualDistance") != "" && double.Parse(text("lbActualDistance")) > 1));
                 d.Key("!stop");
-                Get<NumericUpDown>(c, "numFixedDistance").Value = 1;
-                Call(c, "btCalculateIRC_Click", c, EventArgs.Empty);
+                Reach.Get<NumericUpDown>(c, "numFixedDistance").Value = 1;
+                Reach.Call(c, "btCalculateIRC_Click", c, EventArgs.Empty);
                 Assert.Equal(1 / double.Parse(text("lbActualDistance")), (double)value("numCalibConstOdo"), 6);
-                Get<NumericUpDown>(c, "numPrismOffset").Value = -0.03m;
-                Get<NumericUpDown>(c, "numPrismHeight").Value = 0.76m;
-                Call(c, "btSet_Click", c, EventArgs.Empty);
+                Reach.Get<NumericUpDown>(c, "numPrismOffset").Value = -0.03m;
+                Reach.Get<NumericUpDown>(c, "numPrismHeight").Value = 0.76m;
+                Reach.Call(c, "btSet_Click", c, EventArgs.Empty);
                 string sent = string.Join(";", new[] { "numCalibConstCant", "numGaugeforCalib", "numCalibConstGauge",
                     "numGaugeForCalculate" }.Select(n => value(n).ToString())) + ";1;" + value("numCalibConstOdo") + ";-0.03;0.76";
                 Assert.True(Until(() => Count(d, "RX G;" + sent) == 1));
@@ -276,7 +266,7 @@ public class TrolleyTests
             }
             finally
             {
-                Call(c, "btEnd_Click", c, EventArgs.Empty);
+                Reach.Call(c, "btEnd_Click", c, EventArgs.Empty);
                 Settings.port.Close();
             }
         }
@@ -291,7 +281,7 @@ public class TrolleyTests
             MainForm f = Open(d, 1, 0);
             try
             {
-                Call(f, "CreateOCC");
+                Reach.Call(f, "CreateOCC");
                 // Keys on the station panel get error records, one out for each OK.
                 d.Key("RL");
                 d.Key("RR");
@@ -302,7 +292,7 @@ public class TrolleyTests
                 d.Key("OK");
                 Assert.True(Until(() => Count(d, "RX K;ERR;") == 2));
                 // On the measuring panel the angles and the keys' messages go out.
-                Call(f, "CreatePanelMereni");
+                Reach.Call(f, "CreatePanelMereni");
                 d.Key("RL");
                 for (int i = 0; i < 30 && (Count(d, "RX K;MSG;ROTATE LEFT...;") == 0 || Count(d, "RX K;;;;") == 0); i++)
                 {
@@ -326,16 +316,16 @@ public class TrolleyTests
             MainForm f = Open(d, 2, 0);
             try
             {
-                Call(f, "CreateOCC");
-                Call(f, "CreatePanelMereni");
-                Get<Control>(f, "tx_BS_ID").Text = "B1";
-                Get<Control>(f, "tx_TMD_ID").Text = "T1";
-                Get<Control>(f, "tx_TOPO_ID").Text = "D1";
+                Reach.Call(f, "CreateOCC");
+                Reach.Call(f, "CreatePanelMereni");
+                Reach.Get<Control>(f, "tx_BS_ID").Text = "B1";
+                Reach.Get<Control>(f, "tx_TMD_ID").Text = "T1";
+                Reach.Get<Control>(f, "tx_TOPO_ID").Text = "D1";
                 MerenaData.GAUGE = 1.4351;
                 MerenaData.CANT = 0.0123;
-                Call(f, "WriteDabase", 100.0, 99.0, 25.0, true, true);
-                Call(f, "WriteDabaseTMD", 100.0, 99.0, 25.0, true);
-                Call(f, "WriteDabaseTOPO", 100.0, 99.0, 25.0, true);
+                Reach.Call(f, "WriteDabase", 100.0, 99.0, 25.0, true, true);
+                Reach.Call(f, "WriteDabaseTMD", 100.0, 99.0, 25.0, true);
+                Reach.Call(f, "WriteDabaseTOPO", 100.0, 99.0, 25.0, true);
                 Assert.True(Until(() => Count(d, "RX S;MAP;S1_map;D1 100.0000 99.0000 25.0000 ") == 1));
                 Assert.Equal(1, Count(d, "RX S;OCC;S1;"));
                 Assert.Equal(1, Count(d, "RX S;TRL;S1_1;"));
@@ -410,9 +400,9 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     {
         this.fixture = fixture;
         f = fixture.Form;
-        Resco.Controls.SmartGrid.Row row = TrolleyTests.Get<Resco.Controls.SmartGrid.Row>(f, "row_Gauge_Cant");
+        Resco.Controls.SmartGrid.Row row = Reach.Get<Resco.Controls.SmartGrid.Row>(f, "row_Gauge_Cant");
         for (int i = 0; i < 4; i++) row[i] = "";
-        TrolleyTests.Get<Resco.Controls.SmartGrid.SmartGrid>(f, "Grid_Gauge_Cant").Rows[0] = row;
+        Reach.Get<Resco.Controls.SmartGrid.SmartGrid>(f, "Grid_Gauge_Cant").Rows[0] = row;
         Settings.TS_mode = 0;
         Settings.TMD_device = 0;
         MerenaData.VOLT = 0;
@@ -440,7 +430,7 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     public void Gg05ReadingsFillTheGridWhenWholeAndOnTheTrolleyTab(string fields, int spoil, bool otherTab, string cells)
     {
         Settings.IgnoreTMD = otherTab;
-        TrolleyTests.Call(f, "DataGG_05", new object[] { Frame(fields, spoil) });
+        Reach.Call(f, "DataGG_05", new object[] { Frame(fields, spoil) });
         Assert.Equal(cells, Cells());
     }
 
@@ -459,7 +449,7 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
         inclination.CopyTo(0, frame, 26, 7);
         frame[41] = (char)(volt >> 8);
         frame[42] = (char)(volt & 255);
-        TrolleyTests.Call(f, "DataGG_03", new object[] { frame });
+        Reach.Call(f, "DataGG_03", new object[] { frame });
         Assert.Equal(cells, Cells());
     }
 
@@ -471,11 +461,11 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     {
         using (TrolleyTests.Dialogs dialogs = new TrolleyTests.Dialogs())
         {
-            TrolleyTests.Get<System.Windows.Forms.TabControl>(f, "tabMeas").SelectedIndex = 1;
-            TrolleyTests.Get<Control>(f, "tx_TMD_ID").Text = id;
-            TrolleyTests.Get<Control>(f, "tx_TMD_track").Text = track;
+            Reach.Get<System.Windows.Forms.TabControl>(f, "tabMeas").SelectedIndex = 1;
+            Reach.Get<Control>(f, "tx_TMD_ID").Text = id;
+            Reach.Get<Control>(f, "tx_TMD_track").Text = track;
             MerenaData.GAUGE = gauge;
-            TrolleyTests.Call(f, "btMeasTSExe");
+            Reach.Call(f, "btMeasTSExe");
             Assert.True(TrolleyTests.Until(() => dialogs.Seen.Count == 1));
             Assert.Equal(Lang.Messages[message], dialogs.Seen[0]);
             Assert.Equal("", Database.NajdiHodnotu("SELECT id FROM DATA WHERE typ='TMD'"));
@@ -497,15 +487,15 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
         armed.SetValue(f, false);
         int before;
         lock (fixture.Devices) before = fixture.Devices.TrolleyLog.Split('\n').Count(l => l == "RX I");
-        TrolleyTests.Call(f, "DataGG_05", new object[] { Frame("A;1.400;1.4350;0.0100;7.50", 0) });
+        Reach.Call(f, "DataGG_05", new object[] { Frame("A;1.400;1.4350;0.0100;7.50", 0) });
         Assert.False((bool)armed.GetValue(f));
-        TrolleyTests.Call(f, "DataGG_05", new object[] { Frame("A;1.600;1.4350;0.0100;7.50", 0) });
+        Reach.Call(f, "DataGG_05", new object[] { Frame("A;1.600;1.4350;0.0100;7.50", 0) });
         Assert.True((bool)armed.GetValue(f));
         Thread.Sleep(300);
         lock (fixture.Devices) Assert.Equal(before + beeps, fixture.Devices.TrolleyLog.Split('\n').Count(l => l == "RX I"));
-        CheckBox tick = TrolleyTests.Get<CheckBox>(f, box);
+        CheckBox tick = Reach.Get<CheckBox>(f, box);
         tick.Checked = false;
-        TrolleyTests.Call(f, box + "_Click", tick, EventArgs.Empty);
+        Reach.Call(f, box + "_Click", tick, EventArgs.Empty);
         Assert.False((bool)flag.GetValue(f));
     }
 
@@ -520,11 +510,11 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
         EasyCalib c = new EasyCalib();
         try
         {
-            TrolleyTests.Get<Control>(c, "txCalibCantSensor").Text = "x";
-            TrolleyTests.Call(c, "DataExe", new object[] { Frame(fields, spoil) });
+            Reach.Get<Control>(c, "txCalibCantSensor").Text = "x";
+            Reach.Call(c, "DataExe", new object[] { Frame(fields, spoil) });
             Assert.Equal(shown, string.Join("|", shown.Split('|').Select(s => s.Split('=')[0])
-                .Select(n => n + "=" + TrolleyTests.Get<Control>(c, n).Text)));
+                .Select(n => n + "=" + Reach.Get<Control>(c, n).Text)));
         }
-        finally { TrolleyTests.Call(c, "btEnd_Click", c, EventArgs.Empty); }
+        finally { Reach.Call(c, "btEnd_Click", c, EventArgs.Empty); }
     }
 }
