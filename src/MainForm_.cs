@@ -439,7 +439,8 @@ namespace EasySURV
 
             private void SokkiaDataExe(string sdata) {
                 try {
-                    String Data = sdata.ToString();
+                    // The line's CR LF is dropped, so it ends up neither in the prompt nor in a record.
+                    String Data = sdata.Trim();
                     string[] vstup = Data.Split(' ');
                     // Only "header payload" lines are processed. Other lines are ignored.
                     if (vstup.Length != 2) {
@@ -555,7 +556,7 @@ namespace EasySURV
                             Odeslani++;
                             if (Odeslani == 3) {
                                 OutMSG("", "");
-                                OutData(vstup[2], vstup[3].Trim(), "");
+                                OutData(vstup[2], vstup[3], "");
                                 Odeslani = 0;
                             }
                         }
