@@ -420,34 +420,7 @@ namespace EasySURV
                             else
                                 lb_LED.BackColor = Color.Black;
 
-                            if (MerAutoStep)
-                            {
-                                // Distance since irc_last scaled by 1000; once it reaches
-                                // KrokMereni the measurement is armed once, since MerStart blocks
-                                // a second trigger until it is reset elsewhere.
-                                double kr = Math.Abs(MerenaData.IRC - irc_last) * 1000;
-                                lb_TMD_Irc.Text = kr.ToString("0.000");
-                                if (!MerStart && kr >= Settings.TMD.KrokMereni)
-                                {
-                                    MerStart = true;
-                                    lb_TMD_Irc.Text = "STOP !!!";
-                                    Pip3();
-                                    // ProdlevaMereni is in seconds; the one-shot timer fires
-                                    // MeasSD_Stream after that delay.
-                                    OdlozMereni(Settings.TMD.ProdlevaMereni * 1000);
-                                }
-                            }
-                            // In ATR mode reaching the step only sets MerStart; no delay or beep
-                            // is started here.
-                            if (MerATR)
-                            {
-                                double kr = Math.Abs(MerenaData.IRC - irc_last) * 1000;
-                                lb_TMD_Irc.Text = kr.ToString("0.000");
-                                if (kr >= Settings.TMD.KrokMereni)
-                                {
-                                    MerStart = true;
-                                }
-                            }
+                            KrokTMD();
 
                             break;
                         }
@@ -593,6 +566,42 @@ namespace EasySURV
             { }
         }
 
+        /// <summary>
+        /// Auto step and ATR: the trolley's odometer change since irc_last, checked against the step
+        /// after each frame of either trolley type.
+        /// </summary>
+        void KrokTMD()
+        {
+            if (MerAutoStep)
+            {
+                // Distance since irc_last scaled by 1000; once it reaches
+                // KrokMereni the measurement is armed once, since MerStart blocks
+                // a second trigger until it is reset elsewhere.
+                double kr = Math.Abs(MerenaData.IRC - irc_last) * 1000;
+                lb_TMD_Irc.Text = kr.ToString("0.000");
+                if (!MerStart && kr >= Settings.TMD.KrokMereni)
+                {
+                    MerStart = true;
+                    lb_TMD_Irc.Text = "STOP !!!";
+                    Pip3();
+                    // ProdlevaMereni is in seconds; the one-shot timer fires
+                    // MeasSD_Stream after that delay.
+                    OdlozMereni(Settings.TMD.ProdlevaMereni * 1000);
+                }
+            }
+            // In ATR mode reaching the step only sets MerStart; no delay or beep
+            // is started here.
+            if (MerATR)
+            {
+                double kr = Math.Abs(MerenaData.IRC - irc_last) * 1000;
+                lb_TMD_Irc.Text = kr.ToString("0.000");
+                if (kr >= Settings.TMD.KrokMereni)
+                {
+                    MerStart = true;
+                }
+            }
+        }
+
         void DataGG_03(char[] data)
         {
             try
@@ -664,6 +673,7 @@ namespace EasySURV
                         lb_LED.BackColor = Color.Yellow;
                     else
                         lb_LED.BackColor = Color.Black;
+                    KrokTMD();
             }
             catch
             { }

@@ -138,7 +138,7 @@ namespace EasySURV
 	                                                VaDec + ' ' +
 	                                                SdDec + ' ' +
 	                                                Height + ' ' +
-	                                                " # # " +
+	                                                "# # " +
 	                                                Code + ' ' +
                                                     Settings.AktualPrismConstant.ToString() + ';';
                     Settings.port.WriteCRC(_out);

@@ -38,14 +38,27 @@ namespace Resco.Controls.CommonControls
         public int RealSelectionStart { get; set; }
         public int RealSelectionLength { get; set; }
 
-        // A double tap opens the on-screen keyboard. DoubleClick is raised from the second press
-        // of a double click, since text boxes do not raise it the same way everywhere.
+        private DateTime lastPress;
+        private Point lastPlace;
+
+        // A double tap opens the on-screen keyboard. DoubleClick is raised from a second press that
+        // comes within the system's double-click time and size of the previous one, timed here: the
+        // click count of the mouse events is not reset when a dialog opened by the first double tap
+        // takes the release.
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (e.Clicks == 2)
+            Size near = SystemInformation.DoubleClickSize;
+            if ((DateTime.UtcNow - lastPress).TotalMilliseconds <= SystemInformation.DoubleClickTime
+                && Math.Abs(e.X - lastPlace.X) <= near.Width && Math.Abs(e.Y - lastPlace.Y) <= near.Height)
             {
+                lastPress = DateTime.MinValue;
                 base.OnDoubleClick(EventArgs.Empty);
+            }
+            else
+            {
+                lastPress = DateTime.UtcNow;
+                lastPlace = e.Location;
             }
         }
 

@@ -2,8 +2,8 @@
 // talks to on serial port COM7 through src/SokkiaCom.cs. It reads CR-terminated commands from
 // standard input and writes the instrument's answers to standard output, so that
 //   socat PTY,link=COM7,raw,echo=0 EXEC:"mono TotalStation.exe"
-// puts it behind the COM7 the program opens. Written from the callers in src/ and the notes in
-// /work/shared/NOTES.md; it models a telescope pointing at one prism about 25 m away.
+// puts it behind the COM7 the program opens. Written from the callers in src/; it models a
+// telescope pointing at one prism about 25 m away.
 using System;
 using System.Globalization;
 using System.IO;

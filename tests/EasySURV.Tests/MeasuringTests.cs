@@ -127,7 +127,8 @@ sealed class Job : IDisposable
     /// <summary>Taps a text field twice.</summary>
     public void DoubleTap(string name)
     {
-        Reach.Call(Get<TextBox>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+        Reach.Call(Get<TextBox>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Reach.Call(Get<TextBox>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
     }
 
     public void Type(string name, string text)

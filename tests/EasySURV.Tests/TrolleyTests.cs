@@ -326,7 +326,7 @@ public class TrolleyTests
                 Reach.Call(f, "WriteDabase", 100.0, 99.0, 25.0, true, true);
                 Reach.Call(f, "WriteDabaseTMD", 100.0, 99.0, 25.0, true);
                 Reach.Call(f, "WriteDabaseTOPO", 100.0, 99.0, 25.0, true);
-                Assert.True(Until(() => Count(d, "RX S;MAP;S1_map;D1 100.0000 99.0000 25.0000 ") == 1));
+                Assert.True(Until(() => Count(d, "RX S;MAP;S1_map;D1 100.0000 99.0000 25.0000 0.500 # # # ") == 1));
                 Assert.Equal(1, Count(d, "RX S;OCC;S1;"));
                 Assert.Equal(1, Count(d, "RX S;TRL;S1_1;"));
                 Assert.Contains("T1 100.0000 99.0000 25.0000", d.TrolleyLog);
@@ -441,6 +441,12 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     [InlineData(3118, '2', "000000000", "+01.00-", 3150, "0.000000|1.4350|-9999.0000|100")]
     public void Gg03ReadingsGiveGaugeCantSignedOdometerAndBattery(int gauge, char direction, string count, string inclination, int volt, string cells)
     {
+        Reach.Call(f, "DataGG_03", new object[] { Frame03(gauge, direction, count, inclination, volt) });
+        Assert.Equal(cells, Cells());
+    }
+
+    static char[] Frame03(int gauge, char direction, string count, string inclination, int volt)
+    {
         char[] frame = ("&&" + new string(' ', 45)).ToCharArray();
         frame[11] = (char)(gauge >> 8);
         frame[12] = (char)(gauge & 255);
@@ -449,8 +455,7 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
         inclination.CopyTo(0, frame, 26, 7);
         frame[41] = (char)(volt >> 8);
         frame[42] = (char)(volt & 255);
-        Reach.Call(f, "DataGG_03", new object[] { frame });
-        Assert.Equal(cells, Cells());
+        return frame;
     }
 
     [Theory]
@@ -473,10 +478,13 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     }
 
     [Theory]
-    [InlineData("chMeasAS", "MerAutoStep", 1)]
-    [InlineData("chMeasATR", "MerATR", 0)]
-    public void AutoStepAndAtrArmAfterTheStepAndStopWhenUnticked(string box, string mode, int beeps)
+    [InlineData("chMeasAS", "MerAutoStep", 0, "RX I", 1)]
+    [InlineData("chMeasATR", "MerATR", 0, "RX I", 0)]
+    [InlineData("chMeasAS", "MerAutoStep", 1, "POV3", 3)]
+    [InlineData("chMeasATR", "MerATR", 1, "POV3", 0)]
+    public void AutoStepAndAtrArmAfterTheStepAndStopWhenUnticked(string box, string mode, int device, string beep, int beeps)
     {
+        Settings.TMD_device = device;
         Settings.IgnoreTMD = false;
         Settings.TMD.KrokMereni = 500;
         Settings.TMD.ProdlevaMereni = 100;
@@ -486,17 +494,28 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
         flag.SetValue(f, true);
         armed.SetValue(f, false);
         int before;
-        lock (fixture.Devices) before = fixture.Devices.TrolleyLog.Split('\n').Count(l => l == "RX I");
-        Reach.Call(f, "DataGG_05", new object[] { Frame("A;1.400;1.4350;0.0100;7.50", 0) });
-        Assert.False((bool)armed.GetValue(f));
-        Reach.Call(f, "DataGG_05", new object[] { Frame("A;1.600;1.4350;0.0100;7.50", 0) });
-        Assert.True((bool)armed.GetValue(f));
+        lock (fixture.Devices) before = Beeps(beep);
+        // The odometer 0.982 m, then 1.964 m: from irc_last 1 m, only the second reaches the step.
+        foreach (int count in new[] { 1000, 2000 })
+        {
+            if (device == 0)
+                Reach.Call(f, "DataGG_05", new object[] { Frame("A;" + (count * 0.00098175).ToString(System.Globalization.CultureInfo.InvariantCulture) + ";1.4350;0.0100;7.50", 0) });
+            else
+                Reach.Call(f, "DataGG_03", new object[] { Frame03(3118, '2', count.ToString("000000000"), "+01.000", 3150) });
+            Assert.Equal(count == 2000, (bool)armed.GetValue(f));
+        }
         Thread.Sleep(300);
-        lock (fixture.Devices) Assert.Equal(before + beeps, fixture.Devices.TrolleyLog.Split('\n').Count(l => l == "RX I"));
+        lock (fixture.Devices) Assert.Equal(before + beeps, Beeps(beep));
         CheckBox tick = Reach.Get<CheckBox>(f, box);
         tick.Checked = false;
         Reach.Call(f, box + "_Click", tick, EventArgs.Empty);
         Assert.False((bool)flag.GetValue(f));
+    }
+
+    /// <summary>How often the trolley's log holds a beep's command: I (GG-05), or POV3 (GG-03), which the fixture's GG-05 stand-in logs as skipped.</summary>
+    int Beeps(string beep)
+    {
+        return fixture.Devices.TrolleyLog.Split(new[] { beep }, StringSplitOptions.None).Length - 1;
     }
 
     [Theory]
