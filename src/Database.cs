@@ -215,6 +215,7 @@ namespace EasySURV
             // A NULL column gives an empty string, because DBNull converts to "".
             Command_settings.CommandText = "SELECT " + key + " FROM 'SETTINGS' WHERE id='1'";
             SQLiteDataReader Reader = Command_settings.ExecuteReader();
+            Reader.Read();
             string a = Reader.GetValue(0).ToString();
             Reader.Close();
             DB_Settings.Close();
@@ -254,7 +255,7 @@ namespace EasySURV
         {
             try
             {
-                // Every failure is swallowed, so a command that did not run leaves no trace.
+                // A command that did not run closes the connection and shows its error.
                 DB = new SQLiteConnection("Data Source=" + Settings.DB_Name);
                 DB.Open();
                 Command = DB.CreateCommand();
@@ -262,7 +263,11 @@ namespace EasySURV
                 Command.ExecuteNonQuery();
                 DB.Close();
             }
-            catch (System.Exception) { }
+            catch (System.Exception x)
+            {
+                DB.Close();
+                Global.Chyba(x.Message);
+            }
         }
 
         //uloží statemend (příkaz v dataáZi) do proměnné command

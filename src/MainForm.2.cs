@@ -318,7 +318,8 @@ namespace EasySURV
             if (Database.wiewDB.DialogResult == DialogResult.OK)
             {
                 tx_OCC_ID.Text = Stanovisko.cb;
-                num_OccHeight.Value = (decimal)Stanovisko.h;
+                // A station stored without a height has it NaN and shows 0.
+                num_OccHeight.Value = double.IsNaN(Stanovisko.h) ? 0 : (decimal)Stanovisko.h;
 
                 Settings.CheckHZ = double.NaN;
                 SetOR = false;

@@ -195,7 +195,6 @@ namespace EasySURV
 							}
 						}
 					}
-					streamReader.Close();
 					sQLiteTransaction.Commit();
 				}
 				finally
@@ -204,8 +203,9 @@ namespace EasySURV
 					{
 						sQLiteTransaction.Dispose();
 					}
+					streamReader.Close();
+					Database.DB.Close();
 				}
-				Database.DB.Close();
 				Global.Chyba(string.Concat(Lang.Messages[14], num.ToString()));
 			}
 			catch (Exception exception)
@@ -238,6 +238,11 @@ namespace EasySURV
 				Application.DoEvents();
 				this.ExportDB(str);
 				this.bar.Visible = false;
+			}
+			else
+			{
+				gFILE.Close();
+				gFILE.Dispose();
 			}
 		}
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
 
@@ -1561,7 +1562,7 @@ namespace EasySURV
           // Date and time are stored as text in HH:mm:ss and dd.MM.yyyy form; numbers are written
           // with three decimals.
           Database.CreateCommand("INSERT INTO 'DATA'(occ,id,time,date,h,xp,yp,zp,typ,code)VALUES('" + Sql(txID.Text) + "','" + Sql(this.txID.Text) + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," +
-           this.NumHeight.NumericValue.ToString("0.000") + "," + this.NumX.NumericValue.ToString("0.000") + "," + this.NumY.NumericValue.ToString("0.000") + "," + this.NumZ.NumericValue.ToString("0.000") + ",'ST" + "','" + Sql(this.txCode.Text) + "')");
+           this.NumHeight.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",'ST" + "','" + Sql(this.txCode.Text) + "')");
         }
         else
         {
@@ -1581,8 +1582,8 @@ namespace EasySURV
               // Updates the station row itself by its ind key, which stays stable while the occ
               // name changes.
               Database.CreateCommand("UPDATE 'DATA' SET id='" + Sql(this.txID.Text) + "',time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") + "',h=" +
-         this.NumHeight.NumericValue.ToString("0.000") + ",xp=" + this.NumX.NumericValue.ToString("0.000") + ",yp=" + this.NumY.NumericValue.ToString("0.000")
-         + ",zp=" + this.NumZ.NumericValue.ToString("0.000") + ",code='" + Sql(this.txCode.Text) + "' WHERE ind='" + Sql(this.index) + "'");
+         this.NumHeight.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",xp=" + this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",yp=" + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture)
+         + ",zp=" + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",code='" + Sql(this.txCode.Text) + "' WHERE ind='" + Sql(this.index) + "'");
               Database.Command.ExecuteNonQuery();
               Database.DB.Close();
 
@@ -1597,8 +1598,8 @@ namespace EasySURV
           {
             // Просто обновим таблицу
             Database.CreateCommand("UPDATE 'DATA' SET time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") + "',h=" +
-         this.NumHeight.NumericValue.ToString("0.000") + ",xp=" + this.NumX.NumericValue.ToString("0.000") + ",yp=" + this.NumY.NumericValue.ToString("0.000")
-         + ",zp=" + this.NumZ.NumericValue.ToString("0.000") + ",code='" + Sql(this.txCode.Text) + "' WHERE ind='" + Sql(this.index) + "'");
+         this.NumHeight.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",xp=" + this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",yp=" + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture)
+         + ",zp=" + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",code='" + Sql(this.txCode.Text) + "' WHERE ind='" + Sql(this.index) + "'");
           }
         }
         // Runs whichever command the branch above prepared; returning early skips it, so nothing
@@ -1639,7 +1640,7 @@ namespace EasySURV
             return;
           }
           Database.CreateCommand("INSERT INTO 'FIX'(id,time,date,x,y,z,code)VALUES('" + Sql(this.txID.Text) + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," +
-           this.NumX.NumericValue.ToString("0.000") + "," + this.NumY.NumericValue.ToString("0.000") + "," + this.NumZ.NumericValue.ToString("0.000") + ",'" + Sql(this.txCode.Text) + "')");
+           this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + "," + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",'" + Sql(this.txCode.Text) + "')");
         }
         else
         {
@@ -1650,13 +1651,13 @@ namespace EasySURV
             // For FIX points the id is the row key, so the WHERE clause uses the old id (OldCB)
             // and the SET clause writes the new one.
             Database.CreateCommand("UPDATE 'FIX' SET id='" + Sql(this.txID.Text) + "',time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") +
-         "',x=" + this.NumX.NumericValue.ToString("0.000") + ",y=" + this.NumY.NumericValue.ToString("0.000") + ",z=" + this.NumZ.NumericValue.ToString("0.000") + ",code='" + Sql(this.txCode.Text) + "' WHERE id='" + Sql(OldCB) + "'");
+         "',x=" + this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",y=" + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",z=" + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",code='" + Sql(this.txCode.Text) + "' WHERE id='" + Sql(OldCB) + "'");
           }
           else
           {
             // Просто обновим таблицу
             Database.CreateCommand("UPDATE 'FIX' SET time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") +
-         "',x=" + this.NumX.NumericValue.ToString("0.000") + ",y=" + this.NumY.NumericValue.ToString("0.000") + ",z=" + this.NumZ.NumericValue.ToString("0.000") + ",code='" + Sql(this.txCode.Text) + "' WHERE id='" + Sql(OldCB) + "'");
+         "',x=" + this.NumX.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",y=" + this.NumY.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",z=" + this.NumZ.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",code='" + Sql(this.txCode.Text) + "' WHERE id='" + Sql(OldCB) + "'");
           }
         }
         Database.Command.ExecuteNonQuery();
@@ -1678,7 +1679,7 @@ namespace EasySURV
       {
         // Просто обновим таблицу
         Database.CreateCommand("UPDATE 'DATA' SET id='" + Sql(this.tx_ID_raw.Text) + "',time='" + DateTime.Now.ToString("HH:mm:ss") + "',date='" + DateTime.Now.ToString("dd.MM.yyyy") +
-        "',h=" + this.num_h_raw.NumericValue.ToString("0.000") + ",code='" + Sql(this.tx_code_raw.Text) +
+        "',h=" + this.num_h_raw.NumericValue.ToString("0.000", CultureInfo.InvariantCulture) + ",code='" + Sql(this.tx_code_raw.Text) +
         "',track='" + Sql(this.tx_Track_raw.Text) + "' WHERE ind='" + Sql(this.index) + "'");
 
         Database.Command.ExecuteNonQuery();
@@ -1854,9 +1855,8 @@ namespace EasySURV
 
         // Записываем данные в гдобалные переменные
         Stanovisko.cb = tRow[0].ToString();
-        // Column 1 is checked for null while the others are compared with the empty string;
-        // GetDouble returns an empty string when it cannot format a value.
-        if (tRow[1] == null)
+        // GetDouble returns an empty string when it cannot format a value, e.g. a NULL column.
+        if (tRow[1].ToString() == "")
           Stanovisko.h = double.NaN;
         else
           Stanovisko.h = double.Parse(tRow[1].ToString());
@@ -2081,6 +2081,7 @@ namespace EasySURV
         }
         // Делаем заполнение 
         this.txID.Text = "";
+        this.txCode.Text = "";
         this.NumHeight.Text = "0";
         this.NumX.Text = "0";
         this.NumY.Text = "0";

@@ -83,6 +83,7 @@ sealed class Job : IDisposable
                 f.DialogResult = DialogResult.Yes;
             }
             else if (Dialogs.Count > 0) Dialogs.Dequeue()(f);
+            else continue;
             return;
         }
     }
@@ -279,6 +280,27 @@ public class MeasuringTests
             Assert.Equal(1, Stanovisko.typ);
             job.Click("bt_MeasTDM");
             Assert.True(job.Get<Panel>("panel_CheckDir").Visible);
+
+            // A station stored without a height is picked too.
+            job.ExitCheckDir();
+            job.Click("bt_Exit_Meas");
+            Database.CommandExecute("INSERT INTO 'DATA'(occ,id,typ) VALUES('S3','S3','ST')");
+            job.Dialogs.Enqueue(delegate (Form viewer)
+            {
+                Reach.Set(Reach.Get<SmartGrid>(viewer, "gridOCC"), "ActiveRowIndex", 0);
+                // Tapped outside this answer, so that a message it shows is answered; a refused
+                // pick leaves the viewer open.
+                viewer.BeginInvoke(new MethodInvoker(delegate
+                {
+                    viewer.DialogResult = DialogResult.None;
+                    Job.Click(Reach.Get<Control>(viewer, "btOK"));
+                    if (viewer.DialogResult != DialogResult.OK) viewer.DialogResult = DialogResult.Cancel;
+                }));
+            });
+            job.ShowViewer("bt_id_occ");
+            Assert.Equal("S3", job.Get<TextBox>("tx_OCC_ID").Text);
+            Assert.True(double.IsNaN(Stanovisko.h));
+            Assert.Equal(0, job.Get<NumericUpDown>("num_OccHeight").Value);
         }
     }
 
@@ -500,6 +522,12 @@ public class MeasuringTests
                 Assert.InRange(Job.Num(rows[i][5]), 25.430, 25.432);
                 Assert.Equal(new[] { "10", i == 0 ? "mast" : "rail" }, new[] { rows[i][6], rows[i][7] });
             }
+
+            // A row the job file cannot take is reported.
+            File.Delete(job.File);
+            job.Type("tx_TOPO_ID", "D3");
+            job.Meas();
+            Assert.Contains("no such table", job.Messages.Last());
         }
     }
 
