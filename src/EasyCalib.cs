@@ -238,7 +238,7 @@ namespace EasySURV
         {
             PrSklonL.Text = txCalibCantSensor.Text;
             Settings.port.WriteCRC("$;J;");
-            if (PrSklonP.Text != "")
+            if (PrSklonL.Text != "" && PrSklonP.Text != "")
             {
                 // The cant constant is the mean of the left and right readings. For example, 12
                 // and 8 give 10. It is computed only once both sides hold a value.
@@ -251,7 +251,7 @@ namespace EasySURV
         {
             PrSklonP.Text = txCalibCantSensor.Text;
             Settings.port.WriteCRC("$;J;");
-            if (PrSklonL.Text != "")
+            if (PrSklonL.Text != "" && PrSklonP.Text != "")
             {
                 double odecitanySklon = (GetDouble(PrSklonL.Text) + GetDouble(PrSklonP.Text)) / 2;
                 numCalibConstCant.Value = (decimal)odecitanySklon;
@@ -294,9 +294,10 @@ namespace EasySURV
         private void btRecordTR_Click(object sender, EventArgs e)
         {
             Settings.port.WriteCRC("$;J;");
-            // The raw sensor value is stored as the gauge constant. Its control accepts whole
-            // numbers from 1 to 4096.
-            numCalibConstGauge.Value = (decimal)GetDouble(txCaliblGaugeSensor.Text);
+            // The raw sensor value is stored as the gauge constant, once a reading has come. Its
+            // control accepts whole numbers from 1 to 4096.
+            if (txCaliblGaugeSensor.Text != "")
+                numCalibConstGauge.Value = (decimal)GetDouble(txCaliblGaugeSensor.Text);
         }
         #endregion
 

@@ -350,10 +350,11 @@ namespace EasySURV
 			Settings.TMD.AIM = this.cbTmdTargeting.SelectedIndex;
 			Database.SetIni("TMD_AIM", Settings.TMD.AIM);
 
-			// The int cast truncates toward zero, so the one decimal place shown is lost: -34.7 is
-			// stored as -34.
-			Settings.TMD.PrismConstant = (int)this.NumPrismConst.NumericValue;
-			Database.SetIni("TMD_PrismConstant", Settings.TMD.PrismConstant);
+			// The value is saved as entered, with its decimal place. The setting holds whole
+			// millimetres and takes the nearest, as reading the saved value back does: -34.7
+			// gives -35.
+			Settings.TMD.PrismConstant = (int)System.Math.Round(this.NumPrismConst.NumericValue);
+			Database.SetIni("TMD_PrismConstant", (double)this.NumPrismConst.NumericValue);
 
 			Settings.TMD.PocetMereni = (int)this.NumPocetMereni.NumericValue;
 			Database.SetIni("TMD_PocetMereni", Settings.TMD.PocetMereni);

@@ -195,16 +195,18 @@ public class TrolleyTests
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
             Database.ReadSetings();
             SetTMD set = new SetTMD();
-            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPrismConst").NumericValue = -7;
+            Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPrismConst").NumericValue = -34.7m;
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPocetMereni").NumericValue = 4;
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumTolerance").NumericValue = 0.002m;
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumStep").NumericValue = 2.5m;
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumDelay").NumericValue = 4;
             Reach.Call(set, "btOkEdit_Click", set, EventArgs.Empty);
+            // The prism constant is stored as entered; the setting holds it to the nearest millimetre.
+            Assert.Equal("-34.7", Job.Ini("TMD_PrismConstant"));
             Settings.TMD.PrismConstant = Settings.TMD.PocetMereni = Settings.TMD.ProdlevaMereni = 0;
             Settings.TMD.ToleranceMereni = Settings.TMD.KrokMereni = 0;
             Database.ReadSetings();
-            Assert.Equal(new double[] { -7, 4, 0.002, 2.5, 4 }, new double[] { Settings.TMD.PrismConstant,
+            Assert.Equal(new double[] { -35, 4, 0.002, 2.5, 4 }, new double[] { Settings.TMD.PrismConstant,
                 Settings.TMD.PocetMereni, Settings.TMD.ToleranceMereni, Settings.TMD.KrokMereni, Settings.TMD.ProdlevaMereni });
         }
     }
@@ -533,6 +535,25 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
             Reach.Call(c, "DataExe", new object[] { Frame(fields, spoil) });
             Assert.Equal(shown, string.Join("|", shown.Split('|').Select(s => s.Split('=')[0])
                 .Select(n => n + "=" + Reach.Get<Control>(c, n).Text)));
+        }
+        finally { Reach.Call(c, "btEnd_Click", c, EventArgs.Empty); }
+    }
+
+    [Fact]
+    public void CalibrationRecordsNoMissingSensorReading()
+    {
+        EasyCalib c = new EasyCalib();
+        try
+        {
+            // The right side recorded, the left one while the cant is out of range.
+            Reach.Call(c, "DataExe", new object[] { Frame("D;0.0369;1.536", 0) });
+            Reach.Click(c, "MerRightSklon_Click");
+            Reach.Call(c, "DataExe", new object[] { Frame("D;-9999;16.000", 0) });
+            Reach.Click(c, "MerLeftSklon_Click");
+            Assert.Equal(0m, Reach.Get<NumericUpDown>(c, "numCalibConstCant").Value);
+            // No gauge reading has come yet.
+            Reach.Click(c, "btRecordTR_Click");
+            Assert.Equal(1400m, Reach.Get<NumericUpDown>(c, "numCalibConstGauge").Value);
         }
         finally { Reach.Call(c, "btEnd_Click", c, EventArgs.Empty); }
     }
