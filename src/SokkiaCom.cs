@@ -20,6 +20,7 @@ namespace EasySURV
         private bool _timeElapsed;
         private SerialPort _port;
         private string Result;
+        private string Cast;
         private System.Threading.Timer timeWait;
 
         private readonly char NAK = (char)21;
@@ -105,7 +106,10 @@ namespace EasySURV
                     {
                        // The chunk must echo the command that was sent; the line from the echo
                        // up to its CRLF is kept (a stream line before it is skipped), and then a
-                       // stop is sent so the instrument stops repeating readings.
+                       // stop is sent so the instrument stops repeating readings. A line whose
+                       // CRLF has not come yet is kept for the next chunk.
+                       ret = Cast + ret;
+                       Cast = "";
                        int zacatek = ret.IndexOf(Answer);
                        if (zacatek == -1) break;
                        int pozice = ret.IndexOf("\r\n", zacatek);
@@ -115,6 +119,7 @@ namespace EasySURV
                            KamData = 6;
                            _port.Write("*ST0\r");
                        }
+                       else Cast = ret.Substring(zacatek);
                        break;
                     }
                 case 4:
@@ -166,14 +171,14 @@ namespace EasySURV
                 else Answer = odpoved;
                 // Clears old bytes so an earlier reply cannot match this command.
                 _port.DiscardInBuffer();
+                // The mode is set before the write, so a very fast reply is taken as the answer;
+                // one that came before the wait began leaves nothing to wait for.
+                KamData = 1;
                 if (parameter == "")
                     _port.Write(prikaz + "\r");
                 else
                     _port.Write(prikaz + parameter + "\r");
-                // The mode is set only after the write, so a very fast reply can arrive while
-                // KamData is still on its old value.
-                KamData = 1;
-                Wait(timeout);
+                if (KamData == 1) Wait(timeout);
                 // After the wait, the link goes back to streaming, so unsolicited data goes to
                 // DataOUT.
                 KamData = 2;
@@ -190,6 +195,7 @@ namespace EasySURV
             try
             {
                 Result = "";
+                Cast = "";
                 Answer = prikaz;
                 KamData = 3;
                 _port.DiscardInBuffer();
@@ -428,7 +434,8 @@ namespace EasySURV
 
         public string Set_HzAngle(double angle)
         {
-            return ReturnData("/Dc", 2000, " " + angle, "");
+            // The instrument reads a decimal point, whatever the local number format.
+            return ReturnData("/Dc", 2000, " " + angle.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
         }
 
         public string Dist_Fine_S()
@@ -494,7 +501,7 @@ namespace EasySURV
             Settings.AktualEDM=typ;
             OutDataTS.AktualEDM = typ.ToString();
             OutDataTS.prism = Settings.AktualPrismConstant.ToString();
-            return ReturnData("*/PG", 2000, " " + typ + "," + constant + "," + aperture, "");
+            return ReturnData("*/PG", 2000, " " + typ + "," + constant + "," + aperture.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
         }
 
         public string Get_PrismConstant()

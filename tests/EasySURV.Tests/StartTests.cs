@@ -1,4 +1,7 @@
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using EasySURV;
 using Xunit;
 
@@ -13,6 +16,32 @@ public class StartTests
             Assert.Equal("A SX-105T", ts.Connect("EasySURV"));
             Assert.StartsWith("Tp 1", ts.GetPort());
             ts.Disconnect();
+        }
+    }
+
+    [Fact]
+    public void AnglesGoToTheInstrumentWithADecimalPointUnderACommaCulture()
+    {
+        using (Devices d = new Devices(withInstrument: false))
+        {
+            // What the program writes to COM7 is kept in a file.
+            Process socat = Process.Start("socat", "-u PTY,link=COM7,raw,echo=0 CREATE:sent.txt");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Assert.True(TrolleyTests.Until(() => File.Exists("COM7")));
+                SokkiaCom ts = new SokkiaCom();
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                ts.Set_HzAngle(123.4567);
+                Reach.Get<System.IO.Ports.SerialPort>(ts, "_port").Close();
+                Assert.True(TrolleyTests.Until(() => File.Exists("sent.txt") && File.ReadAllText("sent.txt").EndsWith("\r")));
+                Assert.Equal("/Dc 123.4567\r", File.ReadAllText("sent.txt"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                socat.Kill();
+            }
         }
     }
 
