@@ -31,9 +31,12 @@ namespace EasySURV
 
         private static void timeW_Tick(object sender)
         {
-            // Runs on a thread-pool thread; the flag is read by the loop in Start.
+            // Runs on a thread-pool thread; the flag is read by the loop in Start. The timer is
+            // disposed, so it cannot tick again and end a later wait.
             _timeElapsed = true;
+            System.Threading.Timer timer = timeW;
             timeW = null;
+            if (timer != null) timer.Dispose();
         }
         public static void Stop()
         {

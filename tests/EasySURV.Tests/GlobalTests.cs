@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using EasySURV;
 using Xunit;
 
@@ -11,5 +12,14 @@ public class GlobalTests
     public void PInclNumbersTheNextPointId(string id, int incl, string next)
     {
         Assert.Equal(next, Global.PIncl(id, incl));
+    }
+
+    [Fact]
+    public void WaitLastsItsOwnTimeAfterAnEarlierWait()
+    {
+        Wait.Start(200);
+        Stopwatch watch = Stopwatch.StartNew();
+        Wait.Start(1000);
+        Assert.InRange(watch.ElapsedMilliseconds, 950, 3000);
     }
 }
