@@ -60,12 +60,13 @@ namespace EasySURV
         }
 
         /// <summary>
-        /// No start token and no buffer are set here, so received data fails the start search and
-        /// the handler clears the buffer.
+        /// No start token is set here, so received data fails the start search and the handler
+        /// clears the buffer.
         /// </summary>
         public SerPort(string name, int bufferLenght, Handshake handshake, bool cd)
         {
             _port = new SerialPort(name);
+            buffer = new char[bufferLenght];
             BufferLenght = bufferLenght;
             ClearBuffer();
             Dataproces = 1;
@@ -211,7 +212,7 @@ namespace EasySURV
                         ClearBuffer();
                         readed = BufferLenght - 1;
                     }
-                    _port.Read(buffer, buferIndex, readed);
+                    readed = _port.Read(buffer, buferIndex, readed);
                     buferIndex += readed;
 
                     // The start token is searched only until found; after that its position is
