@@ -79,8 +79,8 @@ namespace EasySURV
             try
             {
                 if (File.Exists(Settings.GG03File))
+                using (StreamReader pfile = new StreamReader(Settings.GG03File))
                 {
-                    StreamReader pfile = new StreamReader(Settings.GG03File);
                     // The file holds three lines in fixed order: gauge base, gauge reference,
                     // inclination offset. Any parse failure keeps the earlier values and shows an
                     // error.
@@ -635,9 +635,8 @@ namespace EasySURV
                 
                 if (CANT != 9999.9999)
                 {
-                    // Adds a correction of 0.0005 per fifth of a unit above -10, minus 0.025. The
-                    // cast binds before +10, so CANT is truncated first.
-                    int p = (int)(CANT + 10) * 5;
+                    // Adds a correction of 0.0005 per whole fifth of a unit above -10, minus 0.025.
+                    int p = (int)((CANT + 10) * 5);
                     CANT = 0.0005 * p - 0.025 + CANT;
                     // Cant = -1.5 * sin(angle - INCL) with the degree to radian factor, e.g. an
                     // angle 1 degree above INCL gives about -0.0262.

@@ -363,7 +363,8 @@ namespace EasySURV
             if (bt_TDM_ON.Checked)
             {
                 bt_TDM_ON.Checked = false;
-                StopMereni();
+                // Stops the trolley as its button does: GG-05 by command, GG-03 by its polling timer.
+                bt_TDM_ON_Click(this, EventArgs.Empty);
             }
             this.KeyPreview = false;
             // Removing works with a new delegate instance because delegates compare equal by

@@ -348,7 +348,7 @@ namespace EasySURV
 			this.cb_ChecDir_HZ.Items.Add("0.0000");
 			this.cb_ChecDir_HZ.Items.Add("100.0000");
 			this.cb_ChecDir_HZ.Items.Add("200.0000");
-			this.cb_ChecDir_HZ.Items.Add("400.0000");
+			this.cb_ChecDir_HZ.Items.Add("300.0000");
 			this.cb_ChecDir_HZ.Items.Add("Actual Hz");
 			this.cb_ChecDir_HZ.Location = new System.Drawing.Point(37, 27);
 			this.cb_ChecDir_HZ.Name = "cb_ChecDir_HZ";

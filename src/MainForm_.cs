@@ -75,7 +75,7 @@ namespace EasySURV
                         if (Settings.BS.MeasMode == 2) {
                             if (!Rotate2Face()) {
                                 _sokkia.MeasAngle();
-                                return;
+                                goto end;
                             }
                             for (int i = 0; i < Settings.BS.PocetMereni; i++) {
                                 if (!MeasSD(true, i + 1)) {
@@ -770,6 +770,7 @@ namespace EasySURV
                             dHZ = Math.Abs(dHZ);
                         }
                         if (dHZ > Settings.TMD.ToleranceMereni || dVA > Settings.TMD.ToleranceMereni) {
+                            OPM.Clear();
                             return false;
                         }
                     }
@@ -875,6 +876,7 @@ namespace EasySURV
             }
             _sokkia.Set_StatusBar(3);
             if (Global.Otazka(Lang.Messages[8])==DialogResult.No) {
+                _sokkia.Set_StatusBar(0);
                 return;
             }
             _sokkia.Set_StatusBar(0);
@@ -886,7 +888,14 @@ namespace EasySURV
                 Application.DoEvents();
             }
             else {
-                Settings.CheckHZ = double.Parse(cb_ChecDir_HZ.Text);
+                // A typed value that is no number is reported, and the instrument's Hz is not set.
+                try {
+                    Settings.CheckHZ = double.Parse(cb_ChecDir_HZ.Text);
+                }
+                catch (Exception ex) {
+                    Global.Chyba(ex.Message);
+                    return;
+                }
             }
             _sokkia.StopMeasStream();
             _sokkia.Set_HzAngle(Settings.CheckHZ);

@@ -22,7 +22,7 @@ namespace EasySURV
 
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
-			this.progress1.Value = this.progress1.Value + 1;
+			this.progress1.Value = System.Math.Min(this.progress1.Value + 1, this.progress1.Maximum);
 			// The bar starts at 1 and the tick runs every 345 ms, so 34 ticks (about 11.7 s) reach
 			// the Maximum of 35 and close the form.
 			if (this.progress1.Value == 35) 

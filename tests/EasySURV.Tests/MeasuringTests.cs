@@ -326,6 +326,12 @@ public class MeasuringTests
             job.Pump(600);
             Assert.InRange(Settings.CheckHZ, 99.998, 100.002);
             Assert.Equal(Settings.CheckHZ.ToString("0.0000"), job.Get<ComboBox>("cb_ChecDir_HZ").Text);
+
+            // A typed value that is no number is reported after the question; the direction stays.
+            job.Get<ComboBox>("cb_ChecDir_HZ").Text = "abc";
+            job.Click("btSetCheckDIR");
+            Assert.Equal(4, job.Messages.Count);
+            Assert.InRange(Settings.CheckHZ, 99.998, 100.002);
         }
     }
 
@@ -679,10 +685,11 @@ public class MeasuringTests
         Assert.Equal(0.0005 / 3, MerenaData.HZ, 9);
         Assert.True(Vyhodnoceni(f, 123.4560, 95.4, 1, 123.4580, 95.4, 1));
         Assert.Equal(123.457, MerenaData.HZ, 6);
+        // A set out of tolerance is dropped too, so the next set starts empty.
         Assert.False(Vyhodnoceni(f, 100.000, 95.4, 1, 100.004, 95.4, 1));
-        Reach.Get<IList>(f, "OPM").Clear();
+        Assert.Empty(Reach.Get<IList>(f, "OPM"));
         Assert.False(Vyhodnoceni(f, 399.998, 95.4, 1, 0.002, 95.4, 1));
-        Reach.Get<IList>(f, "OPM").Clear();
+        Assert.Empty(Reach.Get<IList>(f, "OPM"));
         Assert.False(Vyhodnoceni(f, 100.000, 95.400, 1, 100.000, 95.404, 1));
     }
 

@@ -17,6 +17,15 @@ public class StartTests
     }
 
     [Fact]
+    public void SplashClosesAtItsNextTickOnceAtTheMaximum()
+    {
+        Sples splash = new Sples();
+        splash.Stav(35);
+        Reach.Call(splash, "timer1_Tick", splash, System.EventArgs.Empty);
+        Assert.True(splash.IsDisposed);
+    }
+
+    [Fact]
     public void SettingsAreCreatedOnFirstStartAndComeBack()
     {
         using (Devices d = new Devices(withInstrument: false))
