@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Drawing;
 using System.IO.Ports;
@@ -271,11 +272,11 @@ namespace EasySURV
                 // and no coordinates.
                 if (bod != "")
                 {
-                    Database.CreateCommand("INSERT INTO 'DATA'(id,occ,time,date,h,typ,occ_typ,xp,yp,zp)VALUES('" + occ_id + "','" + occ_id + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," + num_OccHeight.Value.ToString("0.000") + ",'ST',1," + Stanovisko.X.ToString() + "," + Stanovisko.Y.ToString() + "," + Stanovisko.Z.ToString() + ")");
+                    Database.CreateCommand("INSERT INTO 'DATA'(id,occ,time,date,h,typ,occ_typ,xp,yp,zp)VALUES('" + occ_id + "','" + occ_id + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," + num_OccHeight.Value.ToString("0.000", CultureInfo.InvariantCulture) + ",'ST',1," + Stanovisko.X.ToString(CultureInfo.InvariantCulture) + "," + Stanovisko.Y.ToString(CultureInfo.InvariantCulture) + "," + Stanovisko.Z.ToString(CultureInfo.InvariantCulture) + ")");
                 }
                 else
                 {
-                    Database.CreateCommand("INSERT INTO 'DATA'(id,occ,time,date,h,typ,occ_typ)VALUES('" + occ_id + "','" + occ_id + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," + num_OccHeight.Value.ToString("0.000") + ",'ST',0)");
+                    Database.CreateCommand("INSERT INTO 'DATA'(id,occ,time,date,h,typ,occ_typ)VALUES('" + occ_id + "','" + occ_id + "','" + DateTime.Now.ToString("HH:mm:ss") + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "'," + num_OccHeight.Value.ToString("0.000", CultureInfo.InvariantCulture) + ",'ST',0)");
                     Stanovisko.typ = 0;
                     // A free station has no coordinates; those of an earlier fixed one must not stay.
                     Stanovisko.X = Stanovisko.Y = Stanovisko.Z = double.NaN;
@@ -387,17 +388,17 @@ namespace EasySURV
                     case "A"://automoaticky merit
                         {                            
                             if (Settings.IgnoreTMD) return;
-                            MerenaData.IRC = double.Parse(paket[2]);
-                            MerenaData.GAUGE = double.Parse(paket[3]);
-                            MerenaData.CANT = double.Parse(paket[4]);
+                            MerenaData.IRC = double.Parse(paket[2], CultureInfo.InvariantCulture);
+                            MerenaData.GAUGE = double.Parse(paket[3], CultureInfo.InvariantCulture);
+                            MerenaData.CANT = double.Parse(paket[4], CultureInfo.InvariantCulture);
                             // The percentage is recomputed only when the voltage changes;
                             // otherwise the previous value in nap is shown again.
-                            if (MerenaData.VOLT != double.Parse(paket[5]))
+                            if (MerenaData.VOLT != double.Parse(paket[5], CultureInfo.InvariantCulture))
                             {
                                 // Maps the reported voltage onto 0..100 using a 6.4 floor and a
                                 // 1.6 span, e.g. 7.2 gives (7.2 - 6.4) / 0.016 = 50. Below 6.4
                                 // reads 0, above 8.0 reads 100.
-                                nap = double.Parse(paket[5]) - 6.4;
+                                nap = double.Parse(paket[5], CultureInfo.InvariantCulture) - 6.4;
                                 if (nap < 0)
                                     nap = 0;
                                 else if (nap > 1.6)
@@ -406,7 +407,7 @@ namespace EasySURV
                                     nap = nap / 0.016;
                             }
 
-                            MerenaData.VOLT = double.Parse(paket[5]);                            
+                            MerenaData.VOLT = double.Parse(paket[5], CultureInfo.InvariantCulture);                            
 
                             // Grid columns follow the frame: odometer, gauge, cant.
                             row_Gauge_Cant[0] = paket[2];
@@ -630,7 +631,7 @@ namespace EasySURV
                 }
                 else
                 {
-                    CANT = double.Parse(str.ToString());
+                    CANT = double.Parse(str.ToString(), CultureInfo.InvariantCulture);
                 }
                 
                 if (CANT != 9999.9999)
@@ -758,7 +759,7 @@ namespace EasySURV
             else
             {
                 Resco.Controls.NumericUpDown.NumericUpDown nub = (Resco.Controls.NumericUpDown.NumericUpDown)BackObject;
-                nub.Value = decimal.Parse(GridView.Cells[GridView.ActiveRowIndex, GridView.ActiveColumnIndex].Text);
+                nub.Value = decimal.Parse(GridView.Cells[GridView.ActiveRowIndex, GridView.ActiveColumnIndex].Text, CultureInfo.InvariantCulture);
 
             }
                 BackObject = null;
@@ -867,14 +868,14 @@ namespace EasySURV
             // With Increment mode 1 the point ID is replaced by the current time of day.
             if (Settings.BS.Increment == 1) bod_id = time;
                     
-            hz = _hz.ToString("0.0000");
-            va = _va.ToString("0.0000");
-            sd = _sd.ToString("0.0000");
-            h = num_BS_height.Value.ToString("0.000");
+            hz = _hz.ToString("0.0000", CultureInfo.InvariantCulture);
+            va = _va.ToString("0.0000", CultureInfo.InvariantCulture);
+            sd = _sd.ToString("0.0000", CultureInfo.InvariantCulture);
+            h = num_BS_height.Value.ToString("0.000", CultureInfo.InvariantCulture);
 
             sql = "INSERT INTO 'DATA'(time,date,occ,id,typ,h,hz,va,sd,pc,code)";
-            // This row stores the date as MM.dd.yyyy, while station rows use dd.MM.yyyy.
-            sql += "VALUES('" + time + "','" + DateTime.Now.ToString("MM.dd.yyyy") + "','" + Stanovisko.cb.Replace("'", "''") + "','";
+            // The date is day first, dd.MM.yyyy, as in station rows.
+            sql += "VALUES('" + time + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "','" + Stanovisko.cb.Replace("'", "''") + "','";
             sql += bod_id.Replace("'", "''") + "','OR'," + h + "," + hz + "," + va + "," + sd + "," + Settings.AktualPrismConstant.ToString() + ",'" + tx_BS_code.Text.Replace("'", "''") + "')";
             Database.CommandExecute(sql);
         

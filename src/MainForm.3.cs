@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Timers;
 using System.Data.SQLite;
+using System.Globalization;
 
 using System.Threading;
 using System.IO.Ports;
@@ -39,20 +40,20 @@ namespace EasySURV
             // Angles and distance are kept to four decimals, e.g. 123.45678 becomes 123.4568. The
             // same strings go to the database and to the instrument, so both hold identical
             // values.
-            HzDec = _hz.ToString("0.0000");
-            VaDec = _va.ToString("0.0000");
-            SdDec = _sd.ToString("0.0000");
+            HzDec = _hz.ToString("0.0000", CultureInfo.InvariantCulture);
+            VaDec = _va.ToString("0.0000", CultureInfo.InvariantCulture);
+            SdDec = _sd.ToString("0.0000", CultureInfo.InvariantCulture);
             // The trolley height comes from settings here, while TOPO reads it from the on-screen
             // control.
             Height = Settings.TMD.Height.ToString("0.000");
 
             // Stores one TMD row. Cant, gauge and odometer are the trolley values at this moment;
-            // the odometer keeps six decimals. The date is written month first.
+            // the odometer keeps six decimals. The date is day first, as in station rows.
             Database.CommandExecute("INSERT INTO 'DATA'" +
                     "(time,date,occ,id,typ,hz,va,sd,pc,code,cant,gauge,odo,track)" +
-                    "VALUES('" + Time + "','" + DateTime.Now.ToString("MM.dd.yyyy") + "','" + SqlText(Stanovisko.cb) + "'" +
-                    ",'" + SqlText(IDcislo) + "','TMD'," + HzDec + "," + VaDec + "," + SdDec + "," + Settings.AktualPrismConstant.ToString() + ",'" + SqlText(tx_TMD_Code.Text) + "'," + MerenaData.CANT.ToString("0.0000") +
-                    "," + MerenaData.GAUGE.ToString("0.0000") + "," + MerenaData.IRC.ToString("0.000000") + ",'" + SqlText(tx_TMD_track.Text) +"')");
+                    "VALUES('" + Time + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "','" + SqlText(Stanovisko.cb) + "'" +
+                    ",'" + SqlText(IDcislo) + "','TMD'," + HzDec + "," + VaDec + "," + SdDec + "," + Settings.AktualPrismConstant.ToString() + ",'" + SqlText(tx_TMD_Code.Text) + "'," + MerenaData.CANT.ToString("0.0000", CultureInfo.InvariantCulture) +
+                    "," + MerenaData.GAUGE.ToString("0.0000", CultureInfo.InvariantCulture) + "," + MerenaData.IRC.ToString("0.000000", CultureInfo.InvariantCulture) + ",'" + SqlText(tx_TMD_track.Text) +"')");
 
             // TS_mode 0 sends nothing to the instrument. Mode 2 writes a complete TRL record
             // straight to the port with a checksum. Any other mode queues the record through
@@ -109,19 +110,19 @@ namespace EasySURV
             string IDcislo = tx_TOPO_ID.Text;
             string Time, HzDec, VaDec, SdDec, Height, Code;
             Time = DateTime.Now.ToString("HH:mm:ss");
-            HzDec = _hz.ToString("0.0000");
-            VaDec = _va.ToString("0.0000");
-            SdDec = _sd.ToString("0.0000");
+            HzDec = _hz.ToString("0.0000", CultureInfo.InvariantCulture);
+            VaDec = _va.ToString("0.0000", CultureInfo.InvariantCulture);
+            SdDec = _sd.ToString("0.0000", CultureInfo.InvariantCulture);
             // The TOPO height is taken from the control, so an edit not yet confirmed with Enter
             // is still used.
             decimal h = num_TOPO_height.Value;
-            Height = h.ToString("0.000");
+            Height = h.ToString("0.000", CultureInfo.InvariantCulture);
             if (Settings.TOPO.Increment == 1) IDcislo = Time;
 
             // TOPO rows also fill the h column and leave cant, gauge, odo and track unset.
             Database.CommandExecute("INSERT INTO 'DATA'" +
                     "(time,date,occ,id,typ,h,hz,va,sd,pc,code)" +
-                    "VALUES('" + Time + "','" + DateTime.Now.ToString("MM.dd.yyyy") + "','" + SqlText(Stanovisko.cb) + "'" +
+                    "VALUES('" + Time + "','" + DateTime.Now.ToString("dd.MM.yyyy") + "','" + SqlText(Stanovisko.cb) + "'" +
                     ",'" + SqlText(IDcislo) + "','TOPO'," + Height + "," + HzDec + "," + VaDec + "," + SdDec + "," + Settings.AktualPrismConstant.ToString() + ",'" + SqlText(tx_TOPO_Code.Text) + "')");
 
             if (Settings.TS_mode != 0)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Resco.Controls.CommonControls;
 using Resco.Controls.DetailView;
@@ -479,7 +480,7 @@ namespace EasySURV
                             OutData("ERR", txMeasPromt.Text);
                     }
                     else {
-                        MerenaData.HZ = double.Parse(vstup[2]);
+                        MerenaData.HZ = double.Parse(vstup[2], CultureInfo.InvariantCulture);
                     }
                     if (vstup[3][0] == 'E') {
                         TiltOK = false;
@@ -488,7 +489,7 @@ namespace EasySURV
                             OutData("ERR", txMeasPromt.Text);
                     }
                     else {
-                        MerenaData.VA = double.Parse(vstup[3]);
+                        MerenaData.VA = double.Parse(vstup[3], CultureInfo.InvariantCulture);
                     }
                     if (TiltOK) {
                         string vdalenost = vstup[4].Trim();
@@ -501,7 +502,7 @@ namespace EasySURV
                             return false;
                         }
                         else {
-                            MerenaData.SD = double.Parse(vdalenost);
+                            MerenaData.SD = double.Parse(vdalenost, CultureInfo.InvariantCulture);
                             txMeasPromt.Text = "SD:" + MerenaData.SD.ToString("0.000");
                             if (Settings.TS_mode == 1)
                                 OutData("MSG", txMeasPromt.Text);
@@ -536,7 +537,7 @@ namespace EasySURV
                     }
                     else {
                         text = "Hz:" + vstup[2];
-                        MerenaData.HZ = double.Parse(vstup[2]);
+                        MerenaData.HZ = double.Parse(vstup[2], CultureInfo.InvariantCulture);
                     }
                     if (vstup[3][0] == 'E') {
                         TiltOK = false;
@@ -546,7 +547,7 @@ namespace EasySURV
                     }
                     else {
                         text += " VA:" + vstup[3];
-                        MerenaData.VA = double.Parse(vstup[3]);
+                        MerenaData.VA = double.Parse(vstup[3], CultureInfo.InvariantCulture);
                     }
                     txMeasPromt.Text = text;
                     if (TiltOK) {
@@ -616,7 +617,7 @@ namespace EasySURV
                     }
                     else {
                         OutDataTS.hz = vstup[2];
-                        MerenaData.HZ = double.Parse(vstup[2]);
+                        MerenaData.HZ = double.Parse(vstup[2], CultureInfo.InvariantCulture);
                     }
                     if (vstup[3][0] == 'E') {
                         TiltOK = false;
@@ -626,7 +627,7 @@ namespace EasySURV
                     }
                     else {
                         OutDataTS.va = vstup[3];
-                        MerenaData.VA = double.Parse(vstup[3]);
+                        MerenaData.VA = double.Parse(vstup[3], CultureInfo.InvariantCulture);
                     }
                     if (TiltOK) {
                         string vdalenost = vstup[4].Trim();
@@ -638,7 +639,7 @@ namespace EasySURV
                             return false;
                         }
                         else {
-                            MerenaData.SD = double.Parse(vdalenost);
+                            MerenaData.SD = double.Parse(vdalenost, CultureInfo.InvariantCulture);
                             
                             if (MerATR) {
                                 txMeasPromt.Text = "SD:" + MerenaData.SD.ToString("0.000");

@@ -105,3 +105,13 @@ public sealed class Devices : IDisposable
         return dir;
     }
 }
+
+/// <summary>While it lives, the thread's culture writes numbers with a decimal comma, as a Czech device does.</summary>
+public sealed class Comma : IDisposable
+{
+    private readonly System.Globalization.CultureInfo old = Thread.CurrentThread.CurrentCulture;
+
+    public Comma() { Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ"); }
+
+    public void Dispose() { Thread.CurrentThread.CurrentCulture = old; }
+}

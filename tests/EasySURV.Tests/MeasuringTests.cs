@@ -418,6 +418,8 @@ public class MeasuringTests
     [Fact]
     public void BacksightSavesItsSettingsFillsFromTheListsAndRefusesAnEmptyId()
     {
+        // On a device whose culture writes a decimal comma.
+        using (new Comma())
         using (Job job = new Job())
         {
             job.Station("S1", 1.5m);
@@ -730,6 +732,14 @@ public class MeasuringTests
         }
         Settings.KamData = 0;
         Settings.CheckHZ = Settings.CheckVA = double.NaN;
+
+        // The instrument writes a decimal point, whatever the device's culture.
+        using (new Comma())
+        {
+            Assert.True((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,25.4310"));
+            Assert.True((bool)Reach.Call(f, "DataST1", "3,7.4,200.0000,104.5679"));
+        }
+        Assert.Equal(new[] { 200.0, 104.5679, 25.431 }, new[] { MerenaData.HZ, MerenaData.VA, MerenaData.SD });
     }
 
     [Theory]

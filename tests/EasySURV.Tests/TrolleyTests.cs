@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -157,6 +158,8 @@ public class TrolleyTests
     [Fact]
     public void MeasureWarnsOutOfToleranceThenStoresTheAveragedTrolleyReading()
     {
+        // On a device whose culture writes a decimal comma.
+        using (new Comma())
         using (Devices d = new Devices(withTrolley: true))
         using (Dialogs dialogs = new Dialogs())
         {
@@ -177,9 +180,9 @@ public class TrolleyTests
                 Reach.Call(f, "bt_Meas_Click", f, EventArgs.Empty);
                 Assert.True(Until(() => Database.NajdiHodnotu("SELECT id FROM DATA WHERE typ='TMD'") == "P1"));
                 string[] row = Database.NajdiHodnotu("SELECT gauge||';'||cant||';'||odo||';'||track FROM DATA WHERE typ='TMD'").Split(';');
-                Assert.InRange(double.Parse(row[0]), 1.43, 1.44);
-                Assert.InRange(double.Parse(row[1]), -0.1, 0.1);
-                Assert.InRange(double.Parse(row[2]), 0, 100);
+                Assert.InRange(double.Parse(row[0], CultureInfo.InvariantCulture), 1.43, 1.44);
+                Assert.InRange(double.Parse(row[1], CultureInfo.InvariantCulture), -0.1, 0.1);
+                Assert.InRange(double.Parse(row[2], CultureInfo.InvariantCulture), 0, 100);
                 Assert.Equal("2", row[3]);
                 Assert.Single(dialogs.Seen);
             }
@@ -310,6 +313,8 @@ public class TrolleyTests
     [Fact]
     public void RecordTsSendsEachStoredMeasurementToTheTrolley()
     {
+        // On a device whose culture writes a decimal comma.
+        using (new Comma())
         using (Devices d = new Devices(withTrolley: true))
         using (new Dialogs())
         {
@@ -331,6 +336,8 @@ public class TrolleyTests
                 Assert.Equal(1, Count(d, "RX S;TRL;S1_1;"));
                 Assert.Contains("T1 100.0000 99.0000 25.0000", d.TrolleyLog);
                 Assert.Equal("3", Database.NajdiHodnotu("SELECT count(*) FROM DATA WHERE id IN ('B1','T1','D1')"));
+                // Day first, as station rows.
+                Assert.Equal(new[] { DateTime.Now.ToString("dd.MM.yyyy") }, Devices.Query("SELECT DISTINCT date FROM DATA"));
             }
             finally { Close(f); }
         }
@@ -441,8 +448,9 @@ public class TrolleyFrameTests : IClassFixture<MainFormFixture>
     [InlineData(3118, '2', "000000000", "+01.00-", 3150, "0.000000|1.4350|-9999.0000|100")]
     public void Gg03ReadingsGiveGaugeCantSignedOdometerAndBattery(int gauge, char direction, string count, string inclination, int volt, string cells)
     {
-        Reach.Call(f, "DataGG_03", new object[] { Frame03(gauge, direction, count, inclination, volt) });
-        Assert.Equal(cells, Cells());
+        // The frame has a decimal point, which a device's decimal comma does not change; the grid shows the comma.
+        using (new Comma()) Reach.Call(f, "DataGG_03", new object[] { Frame03(gauge, direction, count, inclination, volt) });
+        Assert.Equal(cells, Cells().Replace(',', '.'));
     }
 
     static char[] Frame03(int gauge, char direction, string count, string inclination, int volt)
