@@ -23,6 +23,9 @@ public class StartTests
         splash.Stav(35);
         Reach.Call(splash, "timer1_Tick", splash, System.EventArgs.Empty);
         Assert.True(splash.IsDisposed);
+        // Its image is freed now, while nothing else draws (as in Job.Dispose).
+        System.GC.Collect();
+        System.GC.WaitForPendingFinalizers();
     }
 
     [Fact]
