@@ -348,6 +348,12 @@ public class MeasuringTests
             job.Pump(600);
             Assert.InRange(Settings.CheckHZ, 99.998, 100.002);
             Assert.Equal(Settings.CheckHZ.ToString("0.0000"), job.Get<ComboBox>("cb_ChecDir_HZ").Text);
+
+            // A typed value that is no number is reported after the question; the direction stays.
+            job.Get<ComboBox>("cb_ChecDir_HZ").Text = "abc";
+            job.Click("btSetCheckDIR");
+            Assert.Equal(4, job.Messages.Count);
+            Assert.InRange(Settings.CheckHZ, 99.998, 100.002);
         }
     }
 
@@ -434,6 +440,8 @@ public class MeasuringTests
     [Fact]
     public void BacksightSavesItsSettingsFillsFromTheListsAndRefusesAnEmptyId()
     {
+        // On a device whose culture writes a decimal comma.
+        using (new Comma())
         using (Job job = new Job())
         {
             job.Station("S1", 1.5m);
@@ -707,10 +715,11 @@ public class MeasuringTests
         Assert.Equal(0.0005 / 3, MerenaData.HZ, 9);
         Assert.True(Vyhodnoceni(f, 123.4560, 95.4, 1, 123.4580, 95.4, 1));
         Assert.Equal(123.457, MerenaData.HZ, 6);
+        // A set out of tolerance is dropped too, so the next set starts empty.
         Assert.False(Vyhodnoceni(f, 100.000, 95.4, 1, 100.004, 95.4, 1));
-        Reach.Get<IList>(f, "OPM").Clear();
+        Assert.Empty(Reach.Get<IList>(f, "OPM"));
         Assert.False(Vyhodnoceni(f, 399.998, 95.4, 1, 0.002, 95.4, 1));
-        Reach.Get<IList>(f, "OPM").Clear();
+        Assert.Empty(Reach.Get<IList>(f, "OPM"));
         Assert.False(Vyhodnoceni(f, 100.000, 95.400, 1, 100.000, 95.404, 1));
     }
 
@@ -751,6 +760,14 @@ public class MeasuringTests
         }
         Settings.KamData = 0;
         Settings.CheckHZ = Settings.CheckVA = double.NaN;
+
+        // The instrument writes a decimal point, whatever the device's culture.
+        using (new Comma())
+        {
+            Assert.True((bool)Reach.Call(f, "DataMeasSD_1", " 2,7.4,123.4567,95.4321,25.4310"));
+            Assert.True((bool)Reach.Call(f, "DataST1", "3,7.4,200.0000,104.5679"));
+        }
+        Assert.Equal(new[] { 200.0, 104.5679, 25.431 }, new[] { MerenaData.HZ, MerenaData.VA, MerenaData.SD });
     }
 
     [Theory]

@@ -1,7 +1,5 @@
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
-using System.Threading;
 using EasySURV;
 using Xunit;
 
@@ -26,23 +24,33 @@ public class StartTests
         {
             // What the program writes to COM7 is kept in a file.
             Process socat = Process.Start("socat", "-u PTY,link=COM7,raw,echo=0 CREATE:sent.txt");
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 Assert.True(TrolleyTests.Until(() => File.Exists("COM7")));
                 SokkiaCom ts = new SokkiaCom();
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                ts.Set_HzAngle(123.4567);
+                using (new Comma())
+                    ts.Set_HzAngle(123.4567);
                 Reach.Get<System.IO.Ports.SerialPort>(ts, "_port").Close();
                 Assert.True(TrolleyTests.Until(() => File.Exists("sent.txt") && File.ReadAllText("sent.txt").EndsWith("\r")));
                 Assert.Equal("/Dc 123.4567\r", File.ReadAllText("sent.txt"));
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = culture;
                 socat.Kill();
             }
         }
+    }
+
+    [Fact]
+    public void SplashClosesAtItsNextTickOnceAtTheMaximum()
+    {
+        Sples splash = new Sples();
+        splash.Stav(35);
+        Reach.Call(splash, "timer1_Tick", splash, System.EventArgs.Empty);
+        Assert.True(splash.IsDisposed);
+        // Its image is freed now, while nothing else draws (as in Job.Dispose).
+        System.GC.Collect();
+        System.GC.WaitForPendingFinalizers();
     }
 
     [Fact]

@@ -50,8 +50,11 @@ public class WiewDBTests
 
             Pick(v, "gridFIX", "F1");
             Reach.Click(v, "btEdit_Click");
-            Edit(v, "F2", 11);
-            Assert.Equal(new[] { "F2|11" }, Devices.Query("SELECT id,x FROM FIX"));
+            // A device that writes a decimal comma stores the same number.
+            using (new Dialogs(DialogResult.OK))
+            using (new Comma())
+                Edit(v, "F2", 11.5m);
+            Assert.Equal(new[] { "F2|11.5" }, Devices.Query("SELECT id,x FROM FIX"));
 
             Pick(v, "gridFIX", "F2");
             using (new Dialogs(DialogResult.Yes))
