@@ -1,6 +1,7 @@
 // Stand-in for the track-measuring trolley that EasySURV talks to on COM1 (src/Ports.cs SerPort,
-// src/MainForm.2.cs DataGG_05/DataGG_03 and the remote-unit keys, src/MainForm.3.cs K/S records and
-// POV1 polling, src/EasyCalib.cs calibration). Written from those callers only.
+// src/MainForm.StationAndTrolley.cs DataGG_05/DataGG_03 and the remote-unit keys,
+// src/MainForm.MeasuringPanel.cs K/S records and POV1 polling, src/EasyCalib.cs calibration).
+// Written from those callers only.
 //
 // It reads the program's bytes from standard input and writes the trolley's bytes to standard
 // output, so that socat can join it to a pseudo-terminal:
