@@ -40,7 +40,7 @@ namespace EasySURV
                             StopLock(false);
                             _sokkia.StopMeasStream();
                             Unlock = true;
-                            _sokkia.Set_PrismConstat(0, Settings.BS.PrismConstant, 58);
+                            _sokkia.Set_PrismConstant(0, Settings.BS.PrismConstant, 58);
                         }
                         else if (Settings.AktualEDM != 0) {
                             _sokkia.StopMeasStream();
@@ -126,7 +126,7 @@ namespace EasySURV
                             StopLock(false);
                             _sokkia.StopMeasStream();
                             Unlock = true;
-                            _sokkia.Set_PrismConstat(0, Settings.BS.PrismConstant, 58);
+                            _sokkia.Set_PrismConstant(0, Settings.BS.PrismConstant, 58);
                         }
                         else if (Settings.AktualEDM != 0) {
                             _sokkia.StopMeasStream();
@@ -193,7 +193,7 @@ namespace EasySURV
                     StopLock(false);
                     _sokkia.StopMeasStream();
                     Unlock = true;
-                    _sokkia.Set_PrismConstat(0, Settings.TMD.PrismConstant, 58);
+                    _sokkia.Set_PrismConstant(0, Settings.TMD.PrismConstant, 58);
                 }
                 else if (Settings.AktualEDM != 0) {
                     // Tracking mode 5 skips the EDM reset.
@@ -236,7 +236,7 @@ namespace EasySURV
                     if (Settings.AktualPrismConstant != Settings.TOPO.PrismConstant) {
                         StopLock(false);
                         _sokkia.StopMeasStream();
-                        _sokkia.Set_PrismConstat(0, Settings.TOPO.PrismConstant, 58);
+                        _sokkia.Set_PrismConstant(0, Settings.TOPO.PrismConstant, 58);
                     }
                 }
                 else {

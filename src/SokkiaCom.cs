@@ -38,8 +38,8 @@ namespace EasySURV
             // cannot be opened.
             _port = new SerialPort("COM7", 115200);
             _port.Open();
-            _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataRecieve);
-            SerPort.StartReader(_port, _port_DataRecieve);
+            _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataReceived);
+            SerPort.StartReader(_port, _port_DataReceived);
         }
 
         public string Connect(string ProgramName)
@@ -84,7 +84,7 @@ namespace EasySURV
             _port.Close(); 
         }
 
-        void _port_DataRecieve(object s, SerialDataReceivedEventArgs e)
+        void _port_DataReceived(object s, SerialDataReceivedEventArgs e)
         {
           
             string ret = _port.ReadExisting();
@@ -216,8 +216,8 @@ namespace EasySURV
                 int pozice = data.IndexOf("Yd");
                 if (pozice > -1)
                 {
-                    int delka = data.IndexOf("\r\n",pozice);
-                    if (delka > -1)
+                    int konec = data.IndexOf("\r\n",pozice);
+                    if (konec > -1)
                     {
                         // In a "Yd" reply, the digit three characters after the "Yd" is the EDM
                         // type, and the prism constant starts two characters later and runs up to
@@ -226,9 +226,9 @@ namespace EasySURV
                         if (Settings.AktualEDM == 2) Settings.AktualPrismConstant = 0;
                         else
                         {
-                            int pomocna = (delka - pozice);
-                            if (pomocna > 5)
-                                Settings.AktualPrismConstant = int.Parse(data.Substring(pozice + 5, (pomocna-5)));
+                            int delka = (konec - pozice);
+                            if (delka > 5)
+                                Settings.AktualPrismConstant = int.Parse(data.Substring(pozice + 5, (delka-5)));
                             else Settings.AktualPrismConstant = 0;
                         }
                         OutDataTS.prism = Settings.AktualPrismConstant.ToString();
@@ -270,7 +270,7 @@ namespace EasySURV
             this.KamData = 0;
             this._timeElapsed = true;
             // Turns the timer off, so each Wait call gives one expiry.
-            this.timeWait.Change(-1, -1);
+            this.timeWait.Change(Timeout.Infinite, Timeout.Infinite);
         }
 
         public void StopWait()
@@ -283,19 +283,19 @@ namespace EasySURV
         private bool ConnectTl(string ProgramName) 
         {
             string odpoved = ReturnData("Tl", 10000, " " + ProgramName, "");
-            if (odpoved == "Tl " + (char)06) return true; else return false;
+            if (odpoved == "Tl " + ACK) return true; else return false;
         }
         
         private bool ConnectT1(string ProgramName)
         {
             string odpoved = ReturnData("T1", 1000, " " + ProgramName, "");
-            if (odpoved == "T1 " + (char)06) return true; else return false;
+            if (odpoved == "T1 " + ACK) return true; else return false;
         }
 
         private bool ConnectT2(string ProgramName)
         {
             string odpoved = ReturnData("T2", 1000, " " + ProgramName, "");
-            if (odpoved == "T2 " + (char)06) return true; else return false;
+            if (odpoved == "T2 " + ACK) return true; else return false;
         }
 
       
@@ -415,10 +415,10 @@ namespace EasySURV
             return ReturnData("B", 5000, "", "");
         }
 
-        public string InstrumentSetParameter(int Dist,int Temp, int CR, int PrismConstant, int AngleUnits, int AngleResolution,int Zenit, int VertIndex, int Compensator, int HorIndex, int Coodinates)
+        public string InstrumentSetParameter(int Dist,int Temp, int CR, int PrismConstant, int AngleUnits, int AngleResolution,int Zenit, int VertIndex, int Compensator, int HorIndex, int Coordinates)
         {
             // The fields are sent comma-separated after a space, with a constant trailing 0 field.
-            string parametr = " " + Dist + "," + Temp + "," + CR + "," + PrismConstant + "," + AngleUnits + "," + AngleResolution + "," + Zenit + "," + VertIndex + "," + Compensator + "," + HorIndex + "," + Coodinates + ",0" + "\r";
+            string parametr = " " + Dist + "," + Temp + "," + CR + "," + PrismConstant + "," + AngleUnits + "," + AngleResolution + "," + Zenit + "," + VertIndex + "," + Compensator + "," + HorIndex + "," + Coordinates + ",0" + "\r";
             return ReturnData("/B", 5000, parametr, "");
         }
 
@@ -473,7 +473,7 @@ namespace EasySURV
             return ReturnData("Ts", 2000, " " + mode, "");
         }
 
-        public string ReturnDataSet_DisplayMode(int mode)
+        public string Set_DisplayMode(int mode)
         {
             return ReturnData("Tf", 2000, " " + mode, "");
         }
@@ -493,7 +493,7 @@ namespace EasySURV
             return ReturnData("*PA", 2000, "","");
         }
 
-        public string Set_PrismConstat(int typ, int constant, double aperture)
+        public string Set_PrismConstant(int typ, int constant, double aperture)
         {
             // The local prism settings are updated before the command is sent, so they change even
             // if the instrument rejects it or does not answer.
