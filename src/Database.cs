@@ -18,14 +18,14 @@ namespace EasySURV
         public static WiewDB wiewDB = new WiewDB();
 
         //načte nastavení programu
-        public static void ReadSetings()
+        public static void ReadSettings()
         {
             try
             {
                 if (!System.IO.File.Exists(SettingsName))//vytvoří nastavení pokud neexistuje, se zakladyni nastavenim
                 {
                     // A fresh settings file gets the table and a single row with only id = 1.
-                    // Every other column stays NULL, so the next ReadSetings falls back to the
+                    // Every other column stays NULL, so the next ReadSettings falls back to the
                     // defaults given below. On this first run the Settings fields are not assigned
                     // here at all.
                     SQLiteConnection.CreateFile(SettingsName);
@@ -124,7 +124,7 @@ namespace EasySURV
         }
 
         /// <summary>
-        /// Non-numeric text makes Convert throw. The caller has to catch it, as ReadSetings does.
+        /// Non-numeric text makes Convert throw. The caller has to catch it, as ReadSettings does.
         /// </summary>
         public static int GetInt(object o,int navrat)
         {
@@ -216,10 +216,10 @@ namespace EasySURV
             Command_settings.CommandText = "SELECT " + key + " FROM 'SETTINGS' WHERE id='1'";
             SQLiteDataReader Reader = Command_settings.ExecuteReader();
             Reader.Read();
-            string a = Reader.GetValue(0).ToString();
+            string value = Reader.GetValue(0).ToString();
             Reader.Close();
             DB_Settings.Close();
-            return a;
+            return value;
         }
 
         //metody na práci s databází
@@ -322,22 +322,22 @@ namespace EasySURV
         #endregion
         public static string NajdiHodnotu(string CommandText)
         {
-            string humm = "";
+            string value = "";
             try
             {
                 CreateReader(CommandText);
                 // Only the first column of the current row is returned; NULL or empty gives "".
-                if (Reader.Read()) humm = GetString(Reader[0],"");
+                if (Reader.Read()) value = GetString(Reader[0],"");
                 Reader.Close(); 
                 DB.Close();
-                return humm;
+                return value;
             }
             catch (System.Exception x)
             {
                 // On failure the error is shown and "" is returned, the same as when nothing is
                 // found.
                 Global.Chyba(x.Message);
-                return humm;
+                return value;
             }
         }
 
@@ -345,7 +345,7 @@ namespace EasySURV
         //jinak vrací ""
         public static string NajdiFix(string cb)
         {
-            string humm = "";
+            string value = "";
             try
             {
                 CreateCommand("SELECT * FROM 'FIX' WHERE id=@id");
@@ -355,8 +355,8 @@ namespace EasySURV
                 // Column 0 is the point id, so a non-empty value means the fixed point was found.
                 // Only then are the station type and coordinates overwritten, and a NULL
                 // coordinate becomes NaN.
-                if (Reader.Read()) humm = GetString(Reader[0],"");
-                if (humm != "")
+                if (Reader.Read()) value = GetString(Reader[0],"");
+                if (value != "")
                 {
                     Stanovisko.typ = 1;
                     Stanovisko.X = GetDouble(Reader["x"],double.NaN);
@@ -365,12 +365,12 @@ namespace EasySURV
                 }
                 Reader.Close(); 
                 DB.Close();
-                return humm;
+                return value;
             }
             catch (System.Exception x)
             {
                 Global.Chyba(x.Message);
-                return humm;
+                return value;
             }
         }
 
@@ -379,7 +379,7 @@ namespace EasySURV
         
         public static string CheckInDB(string CommandText)
         {
-            string humm = "";
+            string value = "";
             try
             {
                 // This works only on a connection that is already open in DB; it neither opens nor
@@ -387,14 +387,14 @@ namespace EasySURV
                 Command = DB.CreateCommand();
                 Command.CommandText = CommandText;
                 Reader = Command.ExecuteReader();
-                if (Reader.Read()) humm = GetString(Reader[0],"");
+                if (Reader.Read()) value = GetString(Reader[0],"");
                 Reader.Close(); 
-                return humm;
+                return value;
             }
             catch (System.Exception x)
             {
                 Global.Chyba(x.Message);
-                return humm;
+                return value;
             }
         }
     }

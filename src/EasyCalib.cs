@@ -31,7 +31,7 @@ namespace EasySURV
                 panel_cant.Location = this.Location;
                 // The handler is removed in btEnd_Click. Closing the form any other way leaves it
                 // attached to the shared port.
-                Settings.port.DataRecive += new SerialDataReceived(com_DataRecive);
+                Settings.port.DataReceive += new SerialDataReceived(com_DataReceive);
                 Cursor.Current = Cursors.Default;
                 SetLang();
                 panel_settings_trolley.BringToFront();
@@ -76,7 +76,7 @@ namespace EasySURV
             btCalculateIRC.Text = Lang.Messages[104];
         }
 
-        void com_DataRecive(char[] data, int lenght)
+        void com_DataReceive(char[] data, int length)
         {
             Delegat Dele = new Delegat(DataExe);
             // Invoke runs DataExe on the UI thread and blocks the receiving thread until it
@@ -197,7 +197,7 @@ namespace EasySURV
         private void btEnd_Click(object sender, EventArgs e)
         {
             Settings.port.WriteCRC("$;C;");
-            Settings.port.DataRecive -= new SerialDataReceived(com_DataRecive);
+            Settings.port.DataReceive -= new SerialDataReceived(com_DataReceive);
             this.Close();
         }
 

@@ -47,7 +47,7 @@ namespace EasySURV
             // The first character of the reply is dropped for display.
             lbDevice.Text = "TS:" + st.Substring(1);
             _sokkia.DataOUT += new DataReceived(_sokkia_DataOUT);
-            Database.ReadSetings();
+            Database.ReadSettings();
             if (!SetPort()) return;
 
             Size = new Size(320, 240);
@@ -188,8 +188,8 @@ namespace EasySURV
         {
             // Subscribed on each entry to the station panel and removed in btExitOCC_Click; it is
             // taken off first, as coming back from the measuring panel enters again without exiting.
-            Settings.port.DataRecive -= new SerialDataReceived(port_Received);
-            Settings.port.DataRecive += new SerialDataReceived(port_Received);
+            Settings.port.DataReceive -= new SerialDataReceived(port_Received);
+            Settings.port.DataReceive += new SerialDataReceived(port_Received);
 
             panel_OCC.Visible = true;
             panel_OCC.BringToFront();
@@ -346,10 +346,10 @@ namespace EasySURV
             panel_Menu.Visible = true;
             panel_Menu.BringToFront();
 
-            Settings.port.DataRecive -= new SerialDataReceived(port_Received);
+            Settings.port.DataReceive -= new SerialDataReceived(port_Received);
         }
 
-        void port_Received(char[] data, int lenght)
+        void port_Received(char[] data, int length)
         {
             if (Settings.TMD_device == 0)
             {

@@ -7,7 +7,7 @@ namespace EasySURV
     /// <summary>
     /// Receives one framed message and its length in characters.
     /// </summary>
-    public delegate void SerialDataReceived(char[] data, int lenght);
+    public delegate void SerialDataReceived(char[] data, int length);
 
     /// <summary>
     /// Wraps a serial port and cuts incoming data into messages, either a fixed length after a
@@ -18,28 +18,28 @@ namespace EasySURV
 
         string SeparateStart = "";
         string SeparateEnd = "";
-        int StartOK = -1;
+        int StartIndex = -1;
         private SerialDataReceived _onReceive;
-        public event SerialDataReceived DataRecive { add { _onReceive += value; } remove { _onReceive -= value; } }
+        public event SerialDataReceived DataReceive { add { _onReceive += value; } remove { _onReceive -= value; } }
         public readonly SerialPort _port;
         private char[] buffer;
-        private int DataLenght;
-        private int BufferLenght;
-        private int buferIndex;
-        private int Dataproces;
+        private int DataLength;
+        private int BufferLength;
+        private int bufferIndex;
+        private int Framing;
 
 
         /// <summary>
-        /// Fixed-length framing: after StartSep, DataLenght characters make one message.
+        /// Fixed-length framing: after StartSep, DataLength characters make one message.
         /// </summary>
-        public SerPort(string name, int baudrate, string StartSep, int lenght, int bufferLenght, Handshake handshake)
+        public SerPort(string name, int baudrate, string StartSep, int length, int bufferLength, Handshake handshake)
         {
             _port = new SerialPort(name, baudrate);
             SeparateStart = StartSep;
-            buffer = new char[bufferLenght];
-            BufferLenght = bufferLenght;
-            DataLenght = lenght;
-            Dataproces = 1;
+            buffer = new char[bufferLength];
+            BufferLength = bufferLength;
+            DataLength = length;
+            Framing = 1;
             _port.Handshake = handshake;
             _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataReceived);
         }
@@ -47,14 +47,14 @@ namespace EasySURV
         /// <summary>
         /// Framing by tokens: a message runs from StartSep through the end of EndSep.
         /// </summary>
-        public SerPort(string name, int baudrate, string StartSep, string EndSep, int bufferLenght, Handshake handshake)
+        public SerPort(string name, int baudrate, string StartSep, string EndSep, int bufferLength, Handshake handshake)
         {
             _port = new SerialPort(name, baudrate);
             SeparateStart = StartSep;
             SeparateEnd = EndSep;
-            buffer = new char[bufferLenght];
-            BufferLenght = bufferLenght;
-            Dataproces = 2;
+            buffer = new char[bufferLength];
+            BufferLength = bufferLength;
+            Framing = 2;
             _port.Handshake = handshake;
             _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataReceived);
         }
@@ -63,13 +63,13 @@ namespace EasySURV
         /// No start token is set here, so received data fails the start search and the handler
         /// clears the buffer.
         /// </summary>
-        public SerPort(string name, int bufferLenght, Handshake handshake, bool cd)
+        public SerPort(string name, int bufferLength, Handshake handshake, bool cd)
         {
             _port = new SerialPort(name);
-            buffer = new char[bufferLenght];
-            BufferLenght = bufferLenght;
+            buffer = new char[bufferLength];
+            BufferLength = bufferLength;
             ClearBuffer();
-            Dataproces = 1;
+            Framing = 1;
             _port.Handshake = handshake;
             _port.DataReceived += new SerialDataReceivedEventHandler(_port_DataReceived);
         }
@@ -152,17 +152,17 @@ namespace EasySURV
             SeparateEnd = end;
         }
 
-        public void SetPort(int Baudrate, string StartSep, int lenght)
+        public void SetPort(int Baudrate, string StartSep, int length)
         {
             _port.BaudRate = Baudrate;
             SeparateStart = StartSep;
-            DataLenght = lenght;
+            DataLength = length;
         }
 
-        public void SetSeparate(string start, int lenght)
+        public void SetSeparate(string start, int length)
         {
             SeparateStart = start;
-            DataLenght = lenght;
+            DataLength = length;
         }
         public bool IsOpen
         {
@@ -203,50 +203,50 @@ namespace EasySURV
         {
             try
             {
-                int readed = _port.BytesToRead;
+                int count = _port.BytesToRead;
                
                     // If the new bytes would overflow the buffer, everything collected so far is
-                    // dropped and at most BufferLenght - 1 bytes are read.
-                    if (buferIndex + readed > BufferLenght)
+                    // dropped and at most BufferLength - 1 bytes are read.
+                    if (bufferIndex + count > BufferLength)
                     {
                         ClearBuffer();
-                        readed = BufferLenght - 1;
+                        count = BufferLength - 1;
                     }
-                    readed = _port.Read(buffer, buferIndex, readed);
-                    buferIndex += readed;
+                    count = _port.Read(buffer, bufferIndex, count);
+                    bufferIndex += count;
 
                     // The start token is searched only until found; after that its position is
                     // kept until the buffer is cleared.
-                    if (StartOK == -1)
+                    if (StartIndex == -1)
                     {
-                        StartOK = Search(buffer, SeparateStart, 0);
-                        if (StartOK == -1) return;
+                        StartIndex = Search(buffer, SeparateStart, 0);
+                        if (StartIndex == -1) return;
                     }
-                    switch (Dataproces)
+                    switch (Framing)
                     {
                         case 1:
-                            // A message is handed on only once DataLenght characters from the
+                            // A message is handed on only once DataLength characters from the
                             // start token have arrived; anything after it in the same read is lost
                             // by ClearBuffer.
-                            if (buferIndex - StartOK >= DataLenght)
+                            if (bufferIndex - StartIndex >= DataLength)
                             {
-                                char[] data = new char[DataLenght];
-                                Array.Copy(buffer, StartOK, data, 0, DataLenght);
-                                _onReceive(data, DataLenght);
+                                char[] data = new char[DataLength];
+                                Array.Copy(buffer, StartIndex, data, 0, DataLength);
+                                _onReceive(data, DataLength);
                                 ClearBuffer();
                             }
                             break;
                         case 2:
                             // The end token is searched only after the start token, so overlapping
                             // tokens are not matched.
-                            int EndFound = Search(buffer, SeparateEnd, StartOK + SeparateStart.Length);
+                            int EndFound = Search(buffer, SeparateEnd, StartIndex + SeparateStart.Length);
                             if (EndFound == -1)
                              return;
                             // Length includes both tokens, e.g. start at 2 and end token "\r\n" at
                             // 10 give 10 + 2 - 2 = 10 characters.
-                            int len = EndFound + SeparateEnd.Length - StartOK ;
+                            int len = EndFound + SeparateEnd.Length - StartIndex ;
                             char[] data2 = new char[len];
-                            Array.Copy(buffer, StartOK, data2, 0, len);
+                            Array.Copy(buffer, StartIndex, data2, 0, len);
                             _onReceive(data2, len);
                             ClearBuffer();
                             
@@ -263,9 +263,9 @@ namespace EasySURV
 
         
         private void ClearBuffer() {
-            Array.Clear(buffer, 0, BufferLenght);
-            buferIndex = 0;
-            StartOK = -1;
+            Array.Clear(buffer, 0, BufferLength);
+            bufferIndex = 0;
+            StartIndex = -1;
         }
 
 
@@ -303,7 +303,7 @@ namespace EasySURV
                         }
                     }
                     if (bSuccess) // nalezeno
-                        return (int)nextPos;
+                        return nextPos;
 
                     // On a failed match the search resumes one past the candidate, so overlapping
                     // matches are still found.
@@ -331,7 +331,7 @@ namespace EasySURV
             {
                 if (_port.IsOpen)
                 {
-                    int CHA = 0;
+                    int crc = 0;
                     int i = 0;
                     int l = source.Length;
                     byte[] data = new byte[l + 4];
@@ -340,9 +340,9 @@ namespace EasySURV
                         // Each char is cut to its low byte, so only 8-bit characters come through
                         // unchanged.
                         data[i] = (byte)source[i];
-                        CHA = data[i] ^ CHA;
+                        crc = data[i] ^ crc;
                     }
-                    data[l] = (byte)CHA;
+                    data[l] = (byte)crc;
                     data[l + 1] = 0x3b;
                     data[l + 2] = 0xD;
                     data[l + 3] = 0xA;

@@ -54,7 +54,7 @@ public sealed class Devices : IDisposable
     public void NewJob()
     {
         Database.SettingsName = Path.Combine(Folder, "Settings.ini");
-        Database.ReadSetings();
+        Database.ReadSettings();
         Settings.DB_Name = Path.Combine(Folder, "job.rdb");
         Database.CreateDB();
     }

@@ -23,19 +23,19 @@ public class SettingsTests
         using (Devices d = new Devices(withInstrument: false))
         {
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-            Database.ReadSetings();
+            Database.ReadSettings();
             SettingsDial dial = new SettingsDial();
             using (new Dialogs(f => TypeName(f, "track1")))
                 Reach.Click(dial, "btOpenDB_Click");
             string job = Path.Combine(d.Folder, "track1.rdb");
             Settings.DB_Name = "";
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.Equal(job, Settings.DB_Name);
             Assert.Equal(new[] { "DATA", "FIX" }, Devices.Query("SELECT name FROM sqlite_master WHERE type='table' AND name<>'sqlite_sequence' ORDER BY name"));
 
             using (new Dialogs(DialogResult.Cancel))
                 Reach.Click(dial, "btOpenDB_Click");
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.Equal("", Settings.DB_Name);
         }
     }
@@ -52,7 +52,7 @@ public class SettingsTests
             Reach.Get<ComboBox>(dial, "cbDevice").SelectedIndex = 1;
             Reach.Click(dial, "cbDevice_DropDownClosed");
             Settings.TS_mode = Settings.TMD_device = 0;
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.Equal(2, Settings.TS_mode);
             Assert.Equal(1, Settings.TMD_device);
             Settings.TS_mode = Settings.TMD_device = 0;

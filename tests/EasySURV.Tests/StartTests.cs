@@ -59,12 +59,12 @@ public class StartTests
         using (Devices d = new Devices(withInstrument: false))
         {
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.True(File.Exists(Database.SettingsName));
             Database.SetIni("TOPO_Height", 1.25);
             Database.SetIni("TMD_Height", 0.75);
             Database.SetIni("TS_mode", 2);
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.Equal(1.25, Settings.TOPO.Height);
             Assert.Equal(0.75, Settings.TMD.Height);
             Assert.Equal(2, Settings.TS_mode);

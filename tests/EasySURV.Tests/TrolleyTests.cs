@@ -63,7 +63,7 @@ public class TrolleyTests
     internal static MainForm Open(Devices d, int tsMode, int device)
     {
         Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-        Database.ReadSetings();
+        Database.ReadSettings();
         Settings.DB_Name = Path.Combine(d.Folder, "job.rdb");
         Database.CreateDB();
         Database.SetIni("DB_Name", Settings.DB_Name);
@@ -196,7 +196,7 @@ public class TrolleyTests
         using (Devices d = new Devices(withInstrument: false))
         {
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-            Database.ReadSetings();
+            Database.ReadSettings();
             SetTMD set = new SetTMD();
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPrismConst").NumericValue = -34.7m;
             Reach.Get<Resco.Controls.DetailView.ItemNumeric>(set, "NumPocetMereni").NumericValue = 4;
@@ -208,7 +208,7 @@ public class TrolleyTests
             Assert.Equal("-34.7", Job.Ini("TMD_PrismConstant"));
             Settings.TMD.PrismConstant = Settings.TMD.PocetMereni = Settings.TMD.ProdlevaMereni = 0;
             Settings.TMD.ToleranceMereni = Settings.TMD.KrokMereni = 0;
-            Database.ReadSetings();
+            Database.ReadSettings();
             Assert.Equal(new double[] { -35, 4, 0.002, 2.5, 4 }, new double[] { Settings.TMD.PrismConstant,
                 Settings.TMD.PocetMereni, Settings.TMD.ToleranceMereni, Settings.TMD.KrokMereni, Settings.TMD.ProdlevaMereni });
         }
@@ -221,7 +221,7 @@ public class TrolleyTests
         using (Dialogs dialogs = new Dialogs())
         {
             Database.SettingsName = Path.Combine(d.Folder, "Settings.ini");
-            Database.ReadSetings();
+            Database.ReadSettings();
             Lang.ReadMessagesFromDB();
             Settings.port = new SerPort("COM1", 115200, "$;", "\r\n", 500, System.IO.Ports.Handshake.None);
             Settings.port.Open();
@@ -266,7 +266,7 @@ public class TrolleyTests
                     "numGaugeForCalculate" }.Select(n => value(n).ToString())) + ";1;" + value("numCalibConstOdo") + ";-0.03;0.76";
                 Assert.True(Until(() => Count(d, "RX G;" + sent) == 1));
                 Settings.TMD.Offset = Settings.TMD.Height = 0;
-                Database.ReadSetings();
+                Database.ReadSettings();
                 Assert.Equal(new[] { -0.03, 0.76 }, new[] { Settings.TMD.Offset, Settings.TMD.Height });
             }
             finally
@@ -360,7 +360,7 @@ public class TrolleyTests
             {
                 Assert.True(Until(() => File.Exists("COM1") && File.Exists("PEER")));
                 List<string> got = new List<string>();
-                port.DataRecive += (data, length) => { lock (got) got.Add(new string(data, 0, length)); };
+                port.DataReceive += (data, length) => { lock (got) got.Add(new string(data, 0, length)); };
                 port.Open();
                 using (FileStream peer = new FileStream("PEER", FileMode.Open, FileAccess.Write))
                 {
