@@ -63,12 +63,12 @@ namespace EasySURV
                             // faces.
                             if (i + 1 == Settings.BS.PocetMereni) {
                                 if (Settings.BS.MeasMode == 2)
-                                    WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
+                                    WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
                                 else
-                                    WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
+                                    WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
                             }
                             else
-                                WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
+                                WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
                         }
                         // Face two repeats the same count of readings after rotating the
                         // telescope, then rotates back, so the instrument ends in the face it
@@ -83,10 +83,10 @@ namespace EasySURV
                                     goto end;
                                 }
                                 if (i + 1 == Settings.BS.PocetMereni) {
-                                    WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
+                                    WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
                                 }
                                 else
-                                    WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
+                                    WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, false);
                             }
                             if (!Rotate2Face()) {
                                 _sokkia.StopMeasStream();
@@ -167,7 +167,7 @@ namespace EasySURV
                             prumer2.va = 400 - prumer2.va;
                             prumer = Prumer(new List<PrumData> { prumer, prumer2 });
                         }
-                        WriteDabase(prumer.hz, prumer.va, prumer.sd, true, true);
+                        WriteDatabase(prumer.hz, prumer.va, prumer.sd, true, true);
                         if (Settings.BS.MeasMode == 4 && !Rotate2Face()) {
                             _sokkia.StopMeasStream();
                             _sokkia.MeasAngle();
@@ -219,7 +219,7 @@ namespace EasySURV
                 // Passing 0 as the reading number makes the prompt show the generic message rather
                 // than a count.
                 if (MeasSD(true, 0)) {
-                    WriteDabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
+                    WriteDatabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
                     IncrementTOPO();
                     Wait.HrajUloz();
                     tx_TOPO_ID.Focus();
@@ -295,7 +295,7 @@ namespace EasySURV
                 }
             }
             /// <summary>
-            /// Aborts any running measurement. SlusThread runs before the flags are cleared, and
+            /// Aborts any running measurement. StopThread runs before the flags are cleared, and
             /// DoEvents lets the cleared prompt paint before streaming restarts.
             /// </summary>
             private void Stop() {
@@ -304,7 +304,7 @@ namespace EasySURV
                 MerStop = true;
                 OutData("MSG", "STOP");
                 _sokkia.StopMeasStreamNow();
-                SlusThread();
+                StopThread();
                 Settings.KamData = 0;
                 MerAutoStep = false;
                 MerATR = false;
@@ -379,9 +379,9 @@ namespace EasySURV
                     }
                     else {
                         // A reply of 7 characters or fewer holds no constant, and 0 is used.
-                        int cip = sdata.Length - 7;
-                        if (cip > 0)
-                            Settings.AktualPrismConstant = Double.Parse(sdata.Substring(5, cip));
+                        int delka = sdata.Length - 7;
+                        if (delka > 0)
+                            Settings.AktualPrismConstant = Double.Parse(sdata.Substring(5, delka));
                         else
                             Settings.AktualPrismConstant = 0;
                     }
@@ -406,9 +406,9 @@ namespace EasySURV
                     }
                     else {
                         if (prikaz[3] == '1')
-                            Settings.port = new SerPort("COM1", 19200, "&&", (char)47, 500, System.IO.Ports.Handshake.None);
+                            Settings.port = new SerPort("COM1", 19200, "&&", 47, 500, System.IO.Ports.Handshake.None);
                         else
-                            Settings.port = new SerPort("COM4", 115200, "&&", (char)47, 500, System.IO.Ports.Handshake.RequestToSend);
+                            Settings.port = new SerPort("COM4", 115200, "&&", 47, 500, System.IO.Ports.Handshake.RequestToSend);
                     }
                     Settings.port.Open();
                     return true;
@@ -431,9 +431,7 @@ namespace EasySURV
             /// thread, which owns the controls it updates.
             /// </summary>
             private void _sokkia_DataOUT(string sdata) {
-                DelegatTS sokkiaDataExe = new DelegatTS(SokkiaDataExe);
-                object[] paramArray = { sdata };
-                this.Invoke(sokkiaDataExe, paramArray);
+                this.Invoke(new DelegatTS(SokkiaDataExe), new object[] { sdata });
             }
 
             
@@ -649,7 +647,7 @@ namespace EasySURV
                                     MerStart = false;
                                     lb_TMD_Irc.Text = Lang.Messages[27];
                                     irc_last = MerenaData.IRC;
-                                    WriteDabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, false);
+                                    WriteDatabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, false);
                                     IncrementTMD();
                                 }
                             }
@@ -658,7 +656,7 @@ namespace EasySURV
                                     txMeasPromt.Text = "SD:" + MerenaData.SD.ToString("0.000");
                                     if (Settings.TS_mode == 1)
                                         OutData("MSG", txMeasPromt.Text);
-                                    WriteDabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
+                                    WriteDatabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
                                     if (MerAutoStep) {
                                         irc_last = MerenaData.IRC;
                                         MerStart = false;
@@ -683,7 +681,7 @@ namespace EasySURV
                                 if (Settings.AktualMereni == Settings.TMD.PocetMereni) {
                                     Settings.AktualMereni = 0;
                                     if (VyhodnoceniMereni()) {
-                                        WriteDabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
+                                        WriteDatabaseTMD(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
                                         if (MerAutoStep) {
                                             irc_last = MerenaData.IRC;
                                             MerStart = false;
@@ -722,7 +720,7 @@ namespace EasySURV
             private void StopATR() {
                     if (MerATR || MerAutoStep) {
                         _sokkia.MeasAngle();
-                        SlusThread();
+                        StopThread();
                         MerAutoStep = false;
                         MerStart = false;
                         MerATR = false;
@@ -732,7 +730,7 @@ namespace EasySURV
             /// Timer callback. Disabling the timer first makes the lock start only once.
             /// </summary>
             private void StartLock(Object sender) {
-                TimeStartLock.Change(-1, -1);
+                TimeStartLock.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
                 _sokkia.StartLock();
             }
             #endregion

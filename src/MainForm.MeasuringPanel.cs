@@ -28,7 +28,7 @@ namespace EasySURV
             return value.Replace("'", "''");
         }
 
-        private void WriteDabaseTMD(double _hz, double _va, double _sd, Boolean pip)
+        private void WriteDatabaseTMD(double _hz, double _va, double _sd, Boolean pip)
         {
             txMeasPromt.Text = Lang.Messages[33];
             string IDcislo = tx_TMD_ID.Text;
@@ -104,7 +104,7 @@ namespace EasySURV
             }
         }
         
-        private void WriteDabaseTOPO(double _hz, double _va, double _sd, Boolean pip)
+        private void WriteDatabaseTOPO(double _hz, double _va, double _sd, Boolean pip)
         {
             txMeasPromt.Text = Lang.Messages[33];
             string IDcislo = tx_TOPO_ID.Text;
@@ -115,8 +115,7 @@ namespace EasySURV
             SdDec = _sd.ToString("0.0000", CultureInfo.InvariantCulture);
             // The TOPO height is taken from the control, so an edit not yet confirmed with Enter
             // is still used.
-            decimal h = num_TOPO_height.Value;
-            Height = h.ToString("0.000", CultureInfo.InvariantCulture);
+            Height = num_TOPO_height.Value.ToString("0.000", CultureInfo.InvariantCulture);
             if (Settings.TOPO.Increment == 1) IDcislo = Time;
 
             // TOPO rows also fill the h column and leave cant, gauge, odo and track unset.
@@ -264,8 +263,8 @@ namespace EasySURV
             PanelUP(true);
             //Bod tab
             cb_BS_MeasMode.SelectedIndex = Settings.BS.MeasMode;
-            num_BS_meas.Value = (decimal)Settings.BS.PocetMereni;
-            num_BS_PrismConstant.Value = (decimal)Settings.BS.PrismConstant;
+            num_BS_meas.Value = Settings.BS.PocetMereni;
+            num_BS_PrismConstant.Value = Settings.BS.PrismConstant;
             num_BS_height.Value= (decimal)Settings.BS.Height;
             //Topo
             num_TOPO_height.Value = (decimal)Settings.TOPO.Height;
@@ -371,8 +370,8 @@ namespace EasySURV
             // Removing works with a new delegate instance because delegates compare equal by
             // target and method.
             this.KeyDown -= new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
-            // Passing -1, -1 stops the timer until the panel is opened again.
-            TimeWatch.Change(-1, -1);
+            // Timeout.Infinite stops the timer until the panel is opened again.
+            TimeWatch.Change(Timeout.Infinite, Timeout.Infinite);
             tabMereni = false;
             CreateOCC();
         }
@@ -513,7 +512,7 @@ namespace EasySURV
                     if (tx_BS_ID.Text == "") { Global.Chyba(Lang.Messages[2]); ok = false; }
                     else
                     {
-                        WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
+                        WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
                         IncrementBS();
                     }
                     break;
@@ -521,7 +520,7 @@ namespace EasySURV
                     if (tx_TOPO_ID.Text == "") { Global.Chyba(Lang.Messages[2]); ok = false; }
                     else
                     {
-                        WriteDabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
+                        WriteDatabaseTOPO(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true);
                         IncrementTOPO();
                     }
                     break;
@@ -549,17 +548,17 @@ namespace EasySURV
             if (MeasDist) { _sokkia.MeasAngle(); MeasDist = false; }
             // No measurement starts while tracking mode is 4.
             if (Settings.AktualTracking == 4) return;
-            // Only one measuring thread runs at a time; a non-null systemThred means one is
+            // Only one measuring thread runs at a time; a non-null systemThread means one is
             // active.
-            if (systemThred != null) return;
+            if (systemThread != null) return;
             bt_Meas.Focus();
             Application.DoEvents();
             OutData("MSG", "START MEASURING");
             Settings.KamData = 0;
             MerStop = false;
-            systemThred = null;
-            systemThred = new Thread(btMeasTS);
-            systemThred.Start();
+            systemThread = null;
+            systemThread = new Thread(btMeasTS);
+            systemThread.Start();
             txMeasPromt.Text = "START MEASURING";
 
         }
@@ -598,7 +597,7 @@ namespace EasySURV
                         break;
                     }
                     // A gauge of 0 means no trolley reading has arrived since the last store,
-                    // because WriteDabaseTMD resets it.
+                    // because WriteDatabaseTMD resets it.
                     if (MerenaData.GAUGE == 0)
                     {
                         Global.Chyba(Lang.Messages[21]);
@@ -630,16 +629,16 @@ namespace EasySURV
                     else MeasTOPO();
                 break;
             }
-            // Clears systemThred so a new measurement can be started.
-            SlusThread();
+            // Clears systemThread so a new measurement can be started.
+            StopThread();
         }
 
-        private void SlusThread()
+        private void StopThread()
         {
-            if (systemThred != null)
+            if (systemThread != null)
             {
-                systemThred.Abort();
-                systemThred = null;
+                systemThread.Abort();
+                systemThread = null;
             }
         }
 
@@ -772,7 +771,7 @@ namespace EasySURV
             else
             {
                 if (Settings.TMD_device == 0) StopMereni();
-                else { TimeGG03.Change(-1, -1); TimeGG03 = null;}
+                else { TimeGG03.Change(Timeout.Infinite, Timeout.Infinite); TimeGG03 = null;}
             }
         }
 
@@ -854,7 +853,7 @@ namespace EasySURV
             _sokkia.StopMeasStream();
             if (MeasSD(true, 0))
             {
-                WriteDabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
+                WriteDatabase(MerenaData.HZ, MerenaData.VA, MerenaData.SD, true, true);
                 IncrementBS();
                 Wait.HrajUloz();
                 tx_BS_ID.Focus();

@@ -17,7 +17,7 @@ namespace EasySURV
 {
     public partial class MainForm : Form
     {
-        ComDll.SYSTEM_POWER_STATUS_EX batery = new ComDll.SYSTEM_POWER_STATUS_EX();
+        ComDll.SYSTEM_POWER_STATUS_EX battery = new ComDll.SYSTEM_POWER_STATUS_EX();
 
         SokkiaCom _sokkia = new SokkiaCom();
 
@@ -139,9 +139,9 @@ namespace EasySURV
 
         private void StartSples(object stateInfo)
         {
-            Sples pls = new Sples();
-            pls.ShowDialog();
-            pls.Update();
+            Sples splash = new Sples();
+            splash.ShowDialog();
+            splash.Update();
         }
 
         private void btNastaveni_Click(object sender, EventArgs e)
@@ -610,7 +610,7 @@ namespace EasySURV
             {
                 // Gauge raw value is a big-endian 16-bit count from bytes 11 and 12, e.g.
                 // 0x01,0x2C gives 300.
-                double hodn = (double)data[11] * 256 + (double)data[12];
+                double hodn = data[11] * 256 + data[12];
                 
                 // Gauge = TR_rozchod + (TR - raw) * TR_zisk * 0.001, so a raw value equal to TR
                 // yields exactly TR_rozchod.
@@ -651,7 +651,7 @@ namespace EasySURV
 
                 // Battery raw is a big-endian 16-bit value scaled by 0.004 to volts, then mapped
                 // so 12.6 V reads 100 and each 0.041 V below drops one point; it is not clamped.
-                MerenaData.VOLT = (double)data[41] * 256 + (double)data[42];
+                MerenaData.VOLT = data[41] * 256 + data[42];
                 MerenaData.VOLT *= 0.004;
                 MerenaData.VOLT = 100 - (12.6 - MerenaData.VOLT) / 0.041;
                 str.Length = 0;
@@ -858,7 +858,7 @@ namespace EasySURV
                 tx_TOPO_Code.Text = "";
         }
         
-        void WriteDabase(double _hz, double _va, double _sd,bool pip,bool occ_end)
+        void WriteDatabase(double _hz, double _va, double _sd,bool pip,bool occ_end)
         {
             txMeasPromt.Text = Lang.Messages[33];
             
@@ -899,7 +899,7 @@ namespace EasySURV
                 else
                     SCmd = "OCC";
 
-                OutData(SCmd, "", bod_id.ToString(), hz, va, sd, h, tx_BS_code.Text);
+                OutData(SCmd, "", bod_id, hz, va, sd, h, tx_BS_code.Text);
                 if (occ_end)
                 {
                     Wait.Start(200);

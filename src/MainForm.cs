@@ -188,7 +188,7 @@ namespace EasySURV
 		/// Background worker separate from the timers. It also must not touch controls directly
 		/// from its own thread.
 		/// </summary>
-		private System.Threading.Thread systemThred;
+		private System.Threading.Thread systemThread;
 		private System.Threading.Timer TimeOutData;
 		private System.Threading.Timer TimeGG03;
 		private System.Threading.Timer TimeStartLock;

@@ -147,7 +147,7 @@ sealed class Job : IDisposable
     {
         Click("bt_Meas");
         DateTime end = DateTime.Now.AddSeconds(60);
-        while (Get<Thread>("systemThred") != null && DateTime.Now < end) Pump(50);
+        while (Get<Thread>("systemThread") != null && DateTime.Now < end) Pump(50);
         Pump(300);
     }
 

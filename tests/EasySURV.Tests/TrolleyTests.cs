@@ -330,9 +330,9 @@ public class TrolleyTests
                 Reach.Get<Control>(f, "tx_TOPO_ID").Text = "D1";
                 MerenaData.GAUGE = 1.4351;
                 MerenaData.CANT = 0.0123;
-                Reach.Call(f, "WriteDabase", 100.0, 99.0, 25.0, true, true);
-                Reach.Call(f, "WriteDabaseTMD", 100.0, 99.0, 25.0, true);
-                Reach.Call(f, "WriteDabaseTOPO", 100.0, 99.0, 25.0, true);
+                Reach.Call(f, "WriteDatabase", 100.0, 99.0, 25.0, true, true);
+                Reach.Call(f, "WriteDatabaseTMD", 100.0, 99.0, 25.0, true);
+                Reach.Call(f, "WriteDatabaseTOPO", 100.0, 99.0, 25.0, true);
                 Assert.True(Until(() => Count(d, "RX S;MAP;S1_map;D1 100.0000 99.0000 25.0000 0.500 # # # ") == 1));
                 Assert.Equal(1, Count(d, "RX S;OCC;S1;"));
                 Assert.Equal(1, Count(d, "RX S;TRL;S1_1;"));
