@@ -76,11 +76,11 @@ namespace EasySURV
 		private void btOpenDB_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			GFILE gFILE = new GFILE(".rdb", true, Lang.Messages[117], false);
-			gFILE.ShowDialog();
-			if (gFILE.DialogResult == DialogResult.OK)
+			GFILE picker = new GFILE(".rdb", true, Lang.Messages[117], false);
+			picker.ShowDialog();
+			if (picker.DialogResult == DialogResult.OK)
 			{
-				Settings.DB_Name = gFILE.GetFile;
+				Settings.DB_Name = picker.GetFile;
 				// Choosing a name that does not exist yet creates a new empty job database under
 				// that name.
 				if (!File.Exists(Settings.DB_Name))
@@ -98,8 +98,8 @@ namespace EasySURV
 				this.txDatabaseName.Text = Settings.DB_Name;
 				Database.SetIni("DB_Name", "");
 			}
-			gFILE.Close();
-			gFILE.Dispose();
+			picker.Close();
+			picker.Dispose();
 		}
 
 		private void btExitSettings_Click(object sender, EventArgs e)
@@ -119,94 +119,92 @@ namespace EasySURV
 		private void btImport_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			GFILE gFILE = new GFILE(".txt", false, Lang.Messages[13], false);
-			gFILE.ShowDialog();
-			if (gFILE.DialogResult == DialogResult.OK)
+			GFILE picker = new GFILE(".txt", false, Lang.Messages[13], false);
+			picker.ShowDialog();
+			if (picker.DialogResult == DialogResult.OK)
 			{
-				this.ImportFixPointFromTXT(gFILE.GetFile);
+				this.ImportFixPointFromTXT(picker.GetFile);
 			}
-			gFILE.Close();
-			gFILE.Dispose();
+			picker.Close();
+			picker.Dispose();
 		}
 
 		private void ImportFixPointFromTXT(string soubor)
 		{
 			try
 			{
-				int num = 0;
+				int imported = 0;
 				StreamReader streamReader = new StreamReader(soubor);
 				Database.Open();
 				Database.Command = Database.DB.CreateCommand();
 
 				// All inserts share one transaction so a large file is written in a single commit
 				// instead of one per row.
-				SQLiteTransaction sQLiteTransaction = Database.DB.BeginTransaction();
+				SQLiteTransaction transaction = Database.DB.BeginTransaction();
 				try
 				{
-					string str;
-					while ((str = streamReader.ReadLine()) != null)
+					string line;
+					while ((line = streamReader.ReadLine()) != null)
 					{
 						// Fields are separated by single spaces only; two spaces in a row produce
 						// an empty field, and an empty field in the x or y position makes the line
 						// be skipped when it fails the number check.
-						string[] strArrays = str.Split(new char[] { ' ' });
+						string[] fields = line.Split(new char[] { ' ' });
 						// A point id already present in FIX makes the whole line skipped, so
 						// re-importing the same file adds nothing; quotes in the id are doubled to
 						// keep the literal intact.
-						if (Database.CheckInDB(string.Concat("SELECT id FROM 'FIX' WHERE id='", strArrays[0].Replace("'", "''"), "'")) == "")
+						if (Database.CheckInDB(string.Concat("SELECT id FROM 'FIX' WHERE id='", fields[0].Replace("'", "''"), "'")) == "")
 						{
 							// A line without both coordinates is skipped.
-							if (strArrays.Length > 2)
+							if (fields.Length > 2)
 							{
-								string str1 = "";
-								string str2 = "";
-								if (!Database.GetDouble(strArrays[1]))
+								string z = "";
+								string code = "";
+								if (!Database.GetDouble(fields[1]))
 								{
 									continue;
 								}
-								string str3 = strArrays[1];
-								if (!Database.GetDouble(strArrays[2]))
+								if (!Database.GetDouble(fields[2]))
 								{
 									continue;
 								}
-								string str4 = strArrays[2];
-								if (strArrays.Length > 3)
+								if (fields.Length > 3)
 								{
-									str1 = strArrays[3];
+									z = fields[3];
 								}
-								if (strArrays.Length > 4)
+								if (fields.Length > 4)
 								{
-									str2 = strArrays[4];
+									code = fields[4];
 								}
 								Database.Command.CommandText = "INSERT INTO 'FIX'(id,time,date,x,y,z,code)VALUES(@id,@time,@date,@x,@y,@z,@code)";
 								Database.Command.Parameters.Clear();
-								Database.Command.Parameters.AddWithValue("@id", strArrays[0]);
+								Database.Command.Parameters.AddWithValue("@id", fields[0]);
 								Database.Command.Parameters.AddWithValue("@time", DateTime.Now.ToString("HH:mm:ss"));
 								Database.Command.Parameters.AddWithValue("@date", DateTime.Now.ToString("dd.MM.yyyy"));
-								Database.Command.Parameters.AddWithValue("@x", str3);
-								Database.Command.Parameters.AddWithValue("@y", str4);
+								Database.Command.Parameters.AddWithValue("@x", fields[1]);
+								Database.Command.Parameters.AddWithValue("@y", fields[2]);
 								// An empty z column is stored as NULL rather than an empty string,
 								// while a missing code is stored as an empty string.
-								Database.Command.Parameters.AddWithValue("@z", str1 == "" ? (object)DBNull.Value : str1);
-								Database.Command.Parameters.AddWithValue("@code", str2);
+								Database.Command.Parameters.AddWithValue("@z", z == "" ? (object)DBNull.Value : z);
+								Database.Command.Parameters.AddWithValue("@code", code);
 								Database.Command.ExecuteNonQuery();
 								// Only inserted rows are counted.
-								num++;
+								imported++;
 							}
 						}
 					}
-					sQLiteTransaction.Commit();
+					transaction.Commit();
 				}
 				finally
 				{
-					if (sQLiteTransaction != null)
+					if (transaction != null)
 					{
-						sQLiteTransaction.Dispose();
+						transaction.Dispose();
 					}
 					streamReader.Close();
 					Database.DB.Close();
 				}
-				Global.Chyba(string.Concat(Lang.Messages[14], num.ToString()));
+				Global.Chyba(string.Concat(Lang.Messages[14], imported.ToString()));
 			}
 			catch (Exception exception)
 			{
@@ -217,18 +215,18 @@ namespace EasySURV
 		private void bt_Export_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			GFILE gFILE = new GFILE(".rdb", true, Lang.Messages[109], true);
-			gFILE.ShowDialog();
-			if (gFILE.DialogResult == DialogResult.OK)
+			GFILE picker = new GFILE(".rdb", true, Lang.Messages[109], true);
+			picker.ShowDialog();
+			if (picker.DialogResult == DialogResult.OK)
 			{
 				// The export folder is named after the current database file without its
 				// extension, placed inside the chosen folder.
-				string str = string.Concat(gFILE.GetFolder, "\\", Path.GetFileNameWithoutExtension(Settings.DB_Name));
-				gFILE.Close();
-				gFILE.Dispose();
+				string exportFolder = string.Concat(picker.GetFolder, "\\", Path.GetFileNameWithoutExtension(Settings.DB_Name));
+				picker.Close();
+				picker.Dispose();
 				// Export refuses to write into an existing folder of the same name so an earlier
 				// export is never overwritten or mixed.
-				if (Directory.Exists(str))
+				if (Directory.Exists(exportFolder))
 				{
 					Global.Chyba(Lang.Messages[20]);
 					return;
@@ -236,13 +234,13 @@ namespace EasySURV
 				this.bar.Visible = true;
 				// Lets the bar paint before the long export blocks the UI thread.
 				Application.DoEvents();
-				this.ExportDB(str);
+				this.ExportDB(exportFolder);
 				this.bar.Visible = false;
 			}
 			else
 			{
-				gFILE.Close();
-				gFILE.Dispose();
+				picker.Close();
+				picker.Dispose();
 			}
 		}
 
@@ -250,7 +248,7 @@ namespace EasySURV
 		/// Advances the bar one step per exported row and pumps messages so the screen stays
 		/// responsive; the value is reset at each station.
 		/// </summary>
-		private void ProgresExe()
+		private void ProgressExe()
 		{
 			this.bar.PerformStep();
 			Application.DoEvents();
@@ -260,40 +258,37 @@ namespace EasySURV
 		{
 			try
 			{
-				System.Collections.Generic.List<string[]> strArrays = new System.Collections.Generic.List<string[]>();
+				System.Collections.Generic.List<string[]> stations = new System.Collections.Generic.List<string[]>();
 				// Station rows are read into a list first because the later per-station queries
 				// reuse the single shared reader, which cannot stay open across them.
 				Database.CreateReader("SELECT * FROM 'DATA' WHERE typ='ST'");
 				while (Database.Reader.Read())
 				{
-					var strArray = new string[] { Database.GetString(Database.Reader["occ"], ""), Database.GetDouble(Database.Reader["h"], "0.000", "") };
-					strArrays.Add(strArray);
-					this.ProgresExe();
+					stations.Add(new string[] { Database.GetString(Database.Reader["occ"], ""), Database.GetDouble(Database.Reader["h"], "0.000", "") });
+					this.ProgressExe();
 				}
 				Database.CloseReader();
-				foreach (var strArrays1 in strArrays)
+				foreach (var station in stations)
 				{
 					// Each station gets its own subfolder named after its occ value, so an occ
 					// containing path characters changes where the files land.
-					string str = string.Concat(folder, "\\", strArrays1[0], "\\");
-					string occ = strArrays1[0].Replace("'", "''");
-					Directory.CreateDirectory(str);
-					StreamWriter streamWriter = new StreamWriter(string.Concat(str, strArrays1[0], ".rec"));
-					ProgressBar progressBar = this.bar;
-					progressBar.TextOutputFormat = string.Concat("Exporting occ: ", strArrays1[0]);
+					string stationFolder = string.Concat(folder, "\\", station[0], "\\");
+					string occ = station[0].Replace("'", "''");
+					Directory.CreateDirectory(stationFolder);
+					StreamWriter streamWriter = new StreamWriter(string.Concat(stationFolder, station[0], ".rec"));
+					this.bar.TextOutputFormat = string.Concat("Exporting occ: ", station[0]);
 					this.bar.Value = 0;
 					this.bar.Refresh();
 					Application.DoEvents();
-					streamWriter.WriteLine(string.Concat("SV ", strArrays1[0], " ", strArrays1[1]));
+					streamWriter.WriteLine(string.Concat("SV ", station[0], " ", station[1]));
 					Database.CreateReader(string.Concat("SELECT * FROM 'DATA' WHERE typ='OR' AND occ ='", occ, "'"));
 					while (Database.Reader.Read())
 					{
-						StreamWriter streamWriter1 = streamWriter;
 						// Missing values print as empty text here, whereas the detail and track
 						// files below use # as the placeholder.
-						var strs = new string[] { "OR ", Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["sd"], "0.000", ""), " ", Database.GetDouble(Database.Reader["h"], "0.000", ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", ""), " ", Database.GetDouble(Database.Reader["va"], "0.0000", ""), " ", Database.GetString(Database.Reader["code"], ""), " '", Database.GetDouble(Database.Reader["pc"], "0.0", "") };
-						streamWriter1.WriteLine(string.Concat(strs));
-						this.ProgresExe();
+						var fields = new string[] { "OR ", Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["sd"], "0.000", ""), " ", Database.GetDouble(Database.Reader["h"], "0.000", ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", ""), " ", Database.GetDouble(Database.Reader["va"], "0.0000", ""), " ", Database.GetString(Database.Reader["code"], ""), " '", Database.GetDouble(Database.Reader["pc"], "0.0", "") };
+						streamWriter.WriteLine(string.Concat(fields));
+						this.ProgressExe();
 					}
 					Database.CloseReader();
 					streamWriter.Close();
@@ -302,61 +297,55 @@ namespace EasySURV
 					// the map file is created even for a station with no detail measurements.
 					if (Database.Reader.FieldCount > 0)
 					{
-						streamWriter = new StreamWriter(string.Concat(str, strArrays1[0], "_map.mro"));
+						streamWriter = new StreamWriter(string.Concat(stationFolder, station[0], "_map.mro"));
 						while (Database.Reader.Read())
 						{
-							StreamWriter streamWriter2 = streamWriter;
-							var strs1 = new string[] { Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["va"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["sd"], "0.000", "#"), " ", Database.GetDouble(Database.Reader["h"], "0.000", "#"), " # # ", Database.GetString(Database.Reader["code"], "#"), " ", Database.GetDouble(Database.Reader["pc"], "0.0", "#") };
-							streamWriter2.WriteLine(string.Concat(strs1));
-							this.ProgresExe();
+							var fields = new string[] { Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["va"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["sd"], "0.000", "#"), " ", Database.GetDouble(Database.Reader["h"], "0.000", "#"), " # # ", Database.GetString(Database.Reader["code"], "#"), " ", Database.GetDouble(Database.Reader["pc"], "0.0", "#") };
+							streamWriter.WriteLine(string.Concat(fields));
+							this.ProgressExe();
 						}
 						streamWriter.Close();
 					}
 					Database.CloseReader();
 					Database.CreateReader(string.Concat("SELECT DISTINCT track FROM 'DATA'  WHERE occ ='", occ, "'"));
-					System.Collections.Generic.List<string> strs2 = new System.Collections.Generic.List<string>();
+					System.Collections.Generic.List<string> tracks = new System.Collections.Generic.List<string>();
 					while (Database.Reader.Read())
 					{
-						strs2.Add(Database.GetString(Database.Reader[0], ""));
+						tracks.Add(Database.GetString(Database.Reader[0], ""));
 					}
 					Database.CloseReader();
-					if (strs2.Count > 0)
+					if (tracks.Count > 0)
 					{
-						foreach (string str1 in strs2)
+						foreach (string track in tracks)
 						{
 							// Rows without a track value come back as an empty string and get no
 							// track file.
-							if (str1 == "")
+							if (track == "")
 							{
 								continue;
 							}
-							streamWriter = new StreamWriter(string.Concat(new string[] { str, strArrays1[0], "_", str1, ".mro" }));
-							StreamWriter streamWriter3 = streamWriter;
-							double offset = Settings.TMD.Offset;
-							double height = Settings.TMD.Height;
+							streamWriter = new StreamWriter(string.Concat(new string[] { stationFolder, station[0], "_", track, ".mro" }));
 							// The first line of every track file carries the current device offset
 							// and height, not values stored with the measurements, so exporting
 							// after recalibration changes it.
-							streamWriter3.WriteLine(string.Concat("$ ", offset.ToString("0.000"), " ", height.ToString("0.000")));
-							Database.CreateReader(string.Concat(new string[] { "SELECT * FROM 'DATA' WHERE typ='TMD' AND occ ='", occ, "' AND track ='", str1.Replace("'", "''"), "'" }));
+							streamWriter.WriteLine(string.Concat("$ ", Settings.TMD.Offset.ToString("0.000"), " ", Settings.TMD.Height.ToString("0.000")));
+							Database.CreateReader(string.Concat(new string[] { "SELECT * FROM 'DATA' WHERE typ='TMD' AND occ ='", occ, "' AND track ='", track.Replace("'", "''"), "'" }));
 							while (Database.Reader.Read())
 							{
-								StreamWriter streamWriter4 = streamWriter;
-								var strs3 = new string[] { Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["va"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["sd"], "0.000", "#"), " ", null, null, null, null, null, null, null, null, null };
-								double num = Settings.TMD.Height;
+								var fields = new string[] { Database.GetString(Database.Reader["id"], ""), " ", Database.GetDouble(Database.Reader["hz"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["va"], "0.0000", "#"), " ", Database.GetDouble(Database.Reader["sd"], "0.000", "#"), " ", null, null, null, null, null, null, null, null, null };
 								// The height column always takes the current device height for
 								// every row, regardless of what the row holds.
-								strs3[8] = num.ToString("0.000");
-								strs3[9] = " ";
-								strs3[10] = Database.GetDouble(Database.Reader["gauge"], "0.0000", "#");
-								strs3[11] = " ";
-								strs3[12] = Database.GetDouble(Database.Reader["cant"], "0.0000", "#");
-								strs3[13] = " ";
-								strs3[14] = Database.GetString(Database.Reader["code"], "#");
-								strs3[15] = " ";
-								strs3[16] = Database.GetDouble(Database.Reader["pc"], "0.0", "#");
-								streamWriter4.WriteLine(string.Concat(strs3));
-								this.ProgresExe();
+								fields[8] = Settings.TMD.Height.ToString("0.000");
+								fields[9] = " ";
+								fields[10] = Database.GetDouble(Database.Reader["gauge"], "0.0000", "#");
+								fields[11] = " ";
+								fields[12] = Database.GetDouble(Database.Reader["cant"], "0.0000", "#");
+								fields[13] = " ";
+								fields[14] = Database.GetString(Database.Reader["code"], "#");
+								fields[15] = " ";
+								fields[16] = Database.GetDouble(Database.Reader["pc"], "0.0", "#");
+								streamWriter.WriteLine(string.Concat(fields));
+								this.ProgressExe();
 							}
 							Database.CloseReader();
 							streamWriter.Close();
