@@ -36,9 +36,9 @@ namespace EasySURV
                 SetLang();
                 panel_settings_trolley.BringToFront();
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                MessageBox.Show(exx.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -78,10 +78,9 @@ namespace EasySURV
 
         void com_DataReceive(char[] data, int length)
         {
-            Delegat Dele = new Delegat(DataExe);
             // Invoke runs DataExe on the UI thread and blocks the receiving thread until it
             // returns.
-            Invoke(Dele, new object[] { data });
+            Invoke(new Delegat(DataExe), new object[] { data });
         }
 
         void DataExe(char[] data)
@@ -99,10 +98,7 @@ namespace EasySURV
                 // A frame that fails the check is dropped silently, with no message to the user.
                 if (CRC != 0) return;
 
-                StringBuilder s = new StringBuilder();
-                s.Append(data);
-
-                string retezec = s.ToString();
+                string retezec = new string(data);
 
                 // Fields are separated by ';'. Field 0 is the leading marker, as in the "$;x;"
                 // commands sent below, and field 1 is the reply type letter.
@@ -161,7 +157,7 @@ namespace EasySURV
                         Global.Chyba(Lang.Messages[118]);
                         // The calibration buttons stay hidden until a full "F" reply has loaded
                         // the current constants.
-                        VisibleButon();
+                        VisibleButtons();
                         break;
                 }
 
@@ -172,7 +168,7 @@ namespace EasySURV
             }
         }
 
-        private void VisibleButon()
+        private void VisibleButtons()
         {
             btCant.Visible = true;
             btCant.BringToFront();
