@@ -94,7 +94,7 @@ namespace EasySURV
     /// <summary>
     /// true while the edit panel is adding a new record, false while editing an existing one.
     /// </summary>
-    private bool jakedit;
+    private bool adding;
 
     /// <summary>
     /// Holds the ID shown when the edit panel opened; saves compare against it to detect a rename.
@@ -1539,7 +1539,7 @@ namespace EasySURV
     #endregion
 
     #region Add DATABASE
-    private void AddDatabaseOCC(bool jak)
+    private void AddDatabaseOCC(bool isNew)
     {
       try
       {
@@ -1550,7 +1550,7 @@ namespace EasySURV
           return;
         }
         // Тестим
-        if (jak)
+        if (isNew)
         {
           // Insert only when no station row with this occ exists; the SQLiteException handler
           // below also maps a constraint violation to the same duplicate message.
@@ -1620,7 +1620,7 @@ namespace EasySURV
         Global.Chyba(error.Message);
       }
     }
-    private void AddDatabaseFix(bool jak)
+    private void AddDatabaseFix(bool isNew)
     {
       try
       {
@@ -1630,7 +1630,7 @@ namespace EasySURV
           return;
         }
         // Тестим
-        if (jak)
+        if (isNew)
         {
           // An existing id makes the insert stop with the duplicate message before any command is
           // built.
@@ -1800,7 +1800,7 @@ namespace EasySURV
       try
       {
         // Объявляем строку таблицы
-        Row tRow = new Row();
+        Row tRow;
         // Определяем какую таблицу нужно будет удалить
         switch (this.cb_Wiew.SelectedIndex)
         {
@@ -1850,8 +1850,7 @@ namespace EasySURV
       try
       {
         if ((this.gridOCC.Rows.Count == 0) || (this.gridOCC.ActiveRowIndex < 0)) return;
-        Row tRow = new Row();
-        tRow = this.gridOCC.Rows[this.gridOCC.ActiveRowIndex];
+        Row tRow = this.gridOCC.Rows[this.gridOCC.ActiveRowIndex];
 
         // Записываем данные в гдобалные переменные
         Stanovisko.cb = tRow[0].ToString();
@@ -1898,7 +1897,7 @@ namespace EasySURV
       try
       {
         // Объявляем строку таблицы
-        Row tRow = new Row();
+        Row tRow;
 
         // Определяем какую таблицу нужно будет редактировать
         switch (this.cb_Wiew.SelectedIndex)
@@ -1928,7 +1927,7 @@ namespace EasySURV
             this.panel_Edit.BringToFront();
 
             // false marks edit mode for btOkEdit; bt_Add sets true for insert.
-            this.jakedit = false;
+            this.adding = false;
             break;
           case 1:
             if ((this.gridOCC.Rows.Count == 0) || (this.gridOCC.ActiveRowIndex < 0)) return;
@@ -1960,7 +1959,7 @@ namespace EasySURV
             this.panel_Edit.Visible = true;
             this.panel_Edit.BringToFront();
 
-            this.jakedit = false;
+            this.adding = false;
             break;
           case 2:
             if ((this.gridRaw.Rows.Count == 0) || (this.gridRaw.ActiveRowIndex < 0)) return;
@@ -2001,7 +2000,7 @@ namespace EasySURV
         switch (this.cb_Wiew.SelectedIndex)
         {
           case 0:
-            if (jakedit)     // Добавление новой точки
+            if (adding)     // Добавление новой точки
             {
               this.AddDatabaseFix(true);
             }
@@ -2013,7 +2012,7 @@ namespace EasySURV
             this.DataReadFixPoint();
             break;
           case 1:
-            if (jakedit)     // Добавление новой точки
+            if (adding)     // Добавление новой точки
             {
               this.AddDatabaseOCC(true);
             }
@@ -2089,7 +2088,7 @@ namespace EasySURV
         this.panel_Edit.Visible = true;
         this.panel_Edit.BringToFront();
 
-        this.jakedit = true;
+        this.adding = true;
       }
       catch (Exception error)
       {
