@@ -408,12 +408,12 @@ namespace EasySURV
 
         private void num_BS_meas_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) bt_Meas.Focus();
+            if (e.KeyCode == Keys.Enter) bt_Meas.Focus();
         }
         private void num_BS_height_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter takes the typed height (saved by ValueChanged) and moves on to the code.
-            if (e.KeyValue == 13) { tx_BS_code.Focus(); }
+            if (e.KeyCode == Keys.Enter) { tx_BS_code.Focus(); }
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace EasySURV
 
         private void num_TOPO_height_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) { tx_TOPO_Code.Focus(); }
+            if (e.KeyCode == Keys.Enter) { tx_TOPO_Code.Focus(); }
         }
 
         private void num_TOPO_height_ValueChanged(object sender, EventArgs e)

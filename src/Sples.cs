@@ -25,7 +25,7 @@ namespace EasySURV
 			this.progress1.Value = System.Math.Min(this.progress1.Value + 1, this.progress1.Maximum);
 			// The bar starts at 1 and the tick runs every 345 ms, so 34 ticks (about 11.7 s) reach
 			// the Maximum of 35 and close the form.
-			if (this.progress1.Value == 35) 
+			if (this.progress1.Value == this.progress1.Maximum) 
 			{ 
 				this.timer1.Enabled = false;
 				this.Close();
