@@ -16,7 +16,7 @@ namespace EasySURV
 {
     public partial class MainForm : Form
     {
-        #region ===Mereni BS===
+        #region ===Zapis TMD, TOPO a OutData===
 
         /// <summary>
         /// Doubles every single quote so the text can sit inside a single-quoted SQL literal, e.g.

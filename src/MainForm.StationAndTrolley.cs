@@ -67,7 +67,7 @@ namespace EasySURV
             TimeStartLock = new Timer(StartLock, null, Timeout.Infinite, Timeout.Infinite);
             GetPrism();
             Lang.ReadMessagesFromDB();
-            Setlang();
+            SetLang();
             // Calibration values for GG03 are read only when that trolley type is configured.
             if (Settings.TMD_device == 1)
             {
@@ -98,7 +98,7 @@ namespace EasySURV
             }
         }
 
-        private void Setlang()
+        private void SetLang()
         {
             lb_OCC_ID.Text = Lang.Messages[40];
             lb_OCC_Height.Text = Lang.Messages[41];

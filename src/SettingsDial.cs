@@ -61,11 +61,11 @@ namespace EasySURV
 			this.txDatabaseName.Text = Settings.DB_Name;
 			this.cb_TS_mode.SelectedIndex = Settings.TS_mode;
 			this.cbDevice.SelectedIndex = Settings.TMD_device;
-			this.Setlang();
+			this.SetLang();
 			Cursor.Current = Cursors.Default;
 		}
 
-		private void Setlang()
+		private void SetLang()
 		{
 			this.lbmeasMode.Text = Lang.Messages[38];
 			this.lbSettings.Text = Lang.Messages[35];
